@@ -8,7 +8,7 @@ namespace TELNERIO
     /// <summary>
     /// 获取数据库数据
     /// </summary>
-    public class ClientDB
+    public partial class ClientDB
     {
         /// <summary>
         /// 数据格式源

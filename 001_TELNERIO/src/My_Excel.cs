@@ -141,9 +141,9 @@ namespace TELNERIO
                
                 // Releasing the COM references after Quit, then GC.Collect, lets the runtime drop
                 // its proxies to the Excel process.
-                Marshal.ReleaseComObject(workbook);
-                Marshal.ReleaseComObject(workbooks);
-                Marshal.ReleaseComObject(excel);
+                if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject(workbook);
+                if (Marshal.IsComObject(workbooks)) Marshal.ReleaseComObject(workbooks);
+                if (Marshal.IsComObject(excel)) Marshal.ReleaseComObject(excel);
                 GC.Collect();
             }
             catch (Exception e)
@@ -203,9 +203,9 @@ namespace TELNERIO
                 workbooks.Close();
                 excel.Quit();
                 
-                Marshal.ReleaseComObject(workbook);
-                Marshal.ReleaseComObject(workbooks);
-                Marshal.ReleaseComObject(excel);
+                if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject(workbook);
+                if (Marshal.IsComObject(workbooks)) Marshal.ReleaseComObject(workbooks);
+                if (Marshal.IsComObject(excel)) Marshal.ReleaseComObject(excel);
                 GC.Collect();
 
                 SMSMsgBox.ShowMessage("模板生成成功!");

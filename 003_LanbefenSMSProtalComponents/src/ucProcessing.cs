@@ -155,7 +155,7 @@ namespace Lanbefen.SMSProtal.Components
                 psBar.BringToFront();
             }
 
-            if (psBar.Visible)
+            if (showProcess)
             {
                 // A maxValue of zero or less keeps the bar's previous Maximum.
                 if (maxValue > 0)

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using TY.BaseUI;
+using TELNERIO.BaseUI;
 using CommonLIB;
 
 namespace FendaFen

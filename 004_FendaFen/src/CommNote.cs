@@ -21,7 +21,7 @@ namespace FendaFen
     using Lanbefen.SMSProtal.Communication;
     using Lanbefen.SMSProtal.Components;
     using TELNERIO;
-    using TY.BaseUI;
+    using TELNERIO.BaseUI;
     using Excel = Microsoft.Office.Interop.Excel;
 
 	/// <summary>

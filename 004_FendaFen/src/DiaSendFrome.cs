@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using TELNERIO;
-using TY.BaseUI;
+using TELNERIO.BaseUI;
 using Lanbefen.SMSProtal.Communication;
 using CommonLIB;
 

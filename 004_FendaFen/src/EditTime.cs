@@ -1,5 +1,5 @@
 using System;
-using TY.BaseUI;
+using TELNERIO.BaseUI;
 using CommonLIB;
 using Lanbefen.SMSProtal.Communication;
 using System.Windows.Forms;

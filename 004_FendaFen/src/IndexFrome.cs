@@ -5,8 +5,7 @@ using System.Data;
 using System.Xml;
 using System.Windows.Forms;
 using TELNERIO;
-using TY.BaseUI;
-using TY.BaseUI.Controls;
+using TELNERIO.BaseUI;
 using DevExpress.XtraEditors;
 using Lanbefen.SMSProtal.Communication;
 using CommonLIB;
@@ -144,6 +143,7 @@ namespace FendaFen
                 // Adding the Weibo node and saving the file means the binding and registration
                 // prompts appear only once. Later runs open the window directly.
                 node = CommonLIB.XMLProcess.AddNode(root, "Weibo", "");
+                xmldoc.Save(filename);
                 if (System.Windows.Forms.DialogResult.Yes == SMSMsgBox.Show("您是否有新浪微博账号？", "友情提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))
                 {
                     if (WebAppBind.BindWeb("", "绑定") == DialogResult.OK)
@@ -159,9 +159,9 @@ namespace FendaFen
                     if (System.Windows.Forms.DialogResult.Yes == SMSMsgBox.Show("是否需要一键注册新浪微博？", "友情提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))
                     {
 
-                        // The request is "ZC" followed by the main phone number, and a return
+                        // The request is "ZD" followed by the main phone number, and a return
                         // value of 0 means success. The window opens whatever the result.
-                        int Flg = Communication.Region("ZC" + SystemParams.Instance.MainPhone);
+                        int Flg = Communication.Region("ZD" + SystemParams.Instance.MainPhone);
                         if (Flg == 0)
                         {
                             SMSMsgBox.ShowMessage("注册成功,密码将以短信的形式发送到您的手机,请注意查收。");
@@ -175,7 +175,6 @@ namespace FendaFen
                     Web.Show();
                     IndexFrome.SystemForm[0] = 1;
                 }
-                xmldoc.Save(filename);
             }
             else
             {

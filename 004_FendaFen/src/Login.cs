@@ -8,7 +8,6 @@ using System.Xml;
 using System.IO;
 
 using Lanbefen.SMSProtal.Communication;
-using TY.SystemParams;
 using CommonLIB;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -234,6 +233,7 @@ namespace FendaFen
                 TELNERIO.SystemParams.Instance.SystemID = iSystemID;
 
                 SetLoginPhone();
+                WaitingForm.CloseWaitingForm();
                 this.DialogResult = DialogResult.OK; //登录成功
 
             }

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using TY.BaseUI;
+using TELNERIO.BaseUI;
 
 namespace FendaFen
 {
@@ -19,7 +19,9 @@ namespace FendaFen
             this.Brower.ScriptErrorsSuppressed = true;
             TELNERIO.SystemParams.Instance.MainPhone.ToString();
             this.Brower.ScrollBarsEnabled = true;
-            Brower.Navigate("http://203.0.113.10:8089/mulitimediaMessage/login.do?user.loginName=" + TELNERIO.SystemParams.Instance.MainPhone + "&user.pwd=" + TELNERIO.SystemParams.Instance.PassWord + "");
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.Load(CommonLIB.CommonFunctions.CurrentPath("DeviceParams.xml"));
+            Brower.Navigate(CommonLIB.XMLProcess.GetXmlAttributeValue(doc.SelectSingleNode("DeviceParams/MmsSite"), "Url", "") + "mulitimediaMessage/login.do?user.loginName=" + TELNERIO.SystemParams.Instance.MainPhone + "&user.pwd=" + TELNERIO.SystemParams.Instance.PassWord + "");
         }
 
         private void MmsFrome_Load(object sender, EventArgs e)

@@ -3,7 +3,6 @@ using CommonLIB;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using AppGlobal;
 
 namespace FendaFen
 {

@@ -13,7 +13,7 @@ namespace FendaFen
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            SplashForm sp = new SplashForm();
+            SplashForme sp = new SplashForme();
             sp.Show();
             // Update paints the splash now, because the update check below blocks the UI thread.
             sp.Update();

@@ -4,7 +4,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using TELNERIO;
-using TY.BaseUI;
+using TELNERIO.BaseUI;
 using CommonLIB;
 using DevExpress.XtraEditors;
 using Microsoft.Office.Interop.Excel;
@@ -142,7 +142,7 @@ namespace FendaFen
                 if (Path.GetExtension(FileName).ToLower() == ".xls")
                 {
                     //读取短信文件。
-                    DataSet ds = My_Excel.LoadDataFormExcel(FileName, Excel.Xls);
+                    DataSet ds = My_Excel.LoadDataFormExcel(FileName, Excel.Excel2003);
                     if (ds.Tables.Count > 0)
                     {
                         SMSCount = ds.Tables[0].Rows.Count;
@@ -181,7 +181,7 @@ namespace FendaFen
                 }
                 else if (Path.GetExtension(FileName).ToLower() == ".xlsx")
                 {
-                    DataSet ds = My_Excel.LoadDataFormExcel(FileName, Excel.Xlsx);
+                    DataSet ds = My_Excel.LoadDataFormExcel(FileName, Excel.Excel2007);
                     if (ds.Tables.Count > 0)
                     {
                         SMSCount = ds.Tables[0].Rows.Count;

@@ -4,11 +4,10 @@ using System.Text.RegularExpressions;
 using System.IO;
 using System.Data;
 using System.Windows.Forms;
-using TY.BaseUI;
+using TELNERIO.BaseUI;
 using TELNERIO;
 using DevExpress.XtraEditors;
 using CommonLIB;
-using CommonLIB.Pub;
 using System.Runtime.InteropServices;
 using System.Linq;
 using Lanbefen.SMSProtal.Communication;
@@ -472,7 +471,7 @@ namespace FendaFen
                     // line. Only the first column of the first sheet's table is used.
                     if (Path.GetExtension(fileName).ToLower() == ".xls")
                     {
-                        DataSet ds = My_Excel.LoadDataFormExcel(fileName, Excel.excel2003);
+                        DataSet ds = My_Excel.LoadDataFormExcel(fileName, Excel.Excel2003);
                         int count = ds.Tables[0].Rows.Count;
                         if (ds.Tables.Count > 0)
                         {
@@ -509,7 +508,7 @@ namespace FendaFen
                     }
                     else if (Path.GetExtension(fileName).ToLower() == ".xlsx")
                     {
-                        DataSet ds = My_Excel.LoadDataFormExcel(fileName, Excel.excel2007);
+                        DataSet ds = My_Excel.LoadDataFormExcel(fileName, Excel.Excel2007);
                         int count = ds.Tables[0].Rows.Count;
                         if (ds.Tables.Count > 0)
                         {
@@ -662,7 +661,7 @@ namespace FendaFen
                                     }
                                     else
                                     {
-                                        failNum += phonearray.Length;
+                                        failNum += phonearray.Length - 1;
                                     }
                                 }
                                 catch (Exception ex)
@@ -700,7 +699,7 @@ namespace FendaFen
                                     }
                                     else
                                     {
-                                        failNum += phonearray.Length;
+                                        failNum += phonearray.Length - 1;
                                     }
                                 }
                                 catch (Exception ex)

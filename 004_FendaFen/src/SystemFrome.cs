@@ -7,7 +7,7 @@ using CommonLIB;
 using System.Xml;
 using System.Threading;
 using TELNERIO;
-using TY.BaseUI;
+using TELNERIO.BaseUI;
 using Microsoft.Win32;
 namespace FendaFen
 {
@@ -390,6 +390,7 @@ namespace FendaFen
                         bool result = Communication.ChangePwd(SystemParams.Instance.MainPhone.ToString(), SystemParams.Instance.PassWord, NewTxt.Text.ToString());
                         if (result)
                         {
+                            SystemParams.Instance.PassWord = NewTxt.Text;
                             SMSMsgBox.ShowMessage("密码修改成功！");
                             NewTxt.Text = "";
                             YanZhengText.Text = "";
@@ -461,9 +462,9 @@ namespace FendaFen
         }
         bool SelectNotify()
         {
-            // With GrFLabel checked, "1" is sent to the server; otherwise "0" is sent. The method
-            // returns the server's result.
-            if (GrFLabel.Checked)
+            // With GrLabel (send the daily report) checked, "1" is sent to the server, as SetSendTip
+            // reads it; otherwise "0" is sent. The method returns the server's result.
+            if (GrLabel.Checked)
             {
                 if (Communication.SelectNotify(SystemParams.Instance.MainPhone.ToString(), "1"))
                 {

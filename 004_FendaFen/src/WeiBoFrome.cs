@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using TY.SPIClient;
 using System.Xml;
 using System.IO;
 using CommonLIB;
@@ -111,7 +110,7 @@ namespace FendaFen
                 HtmlElement btn = doc.All["login_submit_btn"];
                 if (btn != null)
                 {
-                    btn.InvokeMember("login_submit_btn");
+                    btn.InvokeMember("click");
                     // The stored password is dropped after the first submit, so later page loads
                     // do not refill it. SelLgin reloads it from the file.
                     WeiBoPwd = "";
