@@ -31,8 +31,11 @@ namespace FendaFen
             Controls.Add(buttons);
 
             // 页面：首页、写短信、发信箱、通讯录、常用语、彩信、系统设置
+            AddPage("首页", delegate { return new IndexFrome(); });
             AddPage("写短信", delegate { return new SendMesg(); });
             AddPage("发信箱", delegate { return new ManagerSms(); });
+            AddPage("通讯录", delegate { return new AddressFrome(); });
+            AddPage("常用语", delegate { return new CommNote(); });
             AddPage("彩信", delegate { return new MmsFrome(); });
             AddPage("系统设置", delegate { return new SystemFrome(); });
             tray.Icon = Icon;

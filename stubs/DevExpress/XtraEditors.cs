@@ -129,10 +129,15 @@ namespace DevExpress.XtraEditors
         public RepositoryItemCheckEdit Properties { get; }
     }
 
-    /// <summary>A date editor shown and typed as yyyy-MM-dd; DateTime is the date without a time part.</summary>
+    /// <summary>
+    /// A date editor shown and typed as yyyy-MM-dd; DateTime is the date without a time part.
+    /// Del (or Ctrl+Del) clears it as DevExpress' null input does: Text is then "", EditValue null
+    /// and DateTime MinValue, until a date is picked or set.
+    /// </summary>
     public class DateEdit : DateTimePicker
     {
         private const string DateFormat = "yyyy-MM-dd";
+        private bool empty;
 
         public DateEdit()
         {
@@ -145,24 +150,53 @@ namespace DevExpress.XtraEditors
 
         public System.DateTime DateTime
         {
-            get { return Value.Date; }
-            set { Value = value; }
+            get { return empty ? System.DateTime.MinValue : Value.Date; }
+            set { SetEmpty(false); Value = value; }
         }
 
         public object EditValue
         {
-            get { return Value; }
-            set { Value = Convert.ToDateTime(value, CultureInfo.CurrentCulture); }
+            get { return empty ? null : (object)Value; }
+            set { SetEmpty(false); Value = Convert.ToDateTime(value, CultureInfo.CurrentCulture); }
         }
 
         public override string Text
         {
-            get { return Value.ToString(DateFormat, CultureInfo.InvariantCulture); }
+            get { return empty ? "" : Value.ToString(DateFormat, CultureInfo.InvariantCulture); }
             set
             {
                 System.DateTime parsed;
-                if (System.DateTime.TryParse(value, CultureInfo.CurrentCulture, DateTimeStyles.None, out parsed)) Value = parsed;
+                if (System.DateTime.TryParse(value, CultureInfo.CurrentCulture, DateTimeStyles.None, out parsed)) { SetEmpty(false); Value = parsed; }
             }
+        }
+
+        private void SetEmpty(bool value)
+        {
+            empty = value;
+            CustomFormat = value ? " " : DateFormat;
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete)
+            {
+                SetEmpty(true);
+                e.Handled = true;
+                return;
+            }
+            base.OnKeyDown(e);
+        }
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            SetEmpty(false);
+            base.OnValueChanged(e);
+        }
+
+        protected override void OnCloseUp(EventArgs e)
+        {
+            SetEmpty(false);
+            base.OnCloseUp(e);
         }
     }
 
