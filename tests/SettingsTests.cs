@@ -135,6 +135,7 @@ namespace FendaFen.Tests
         [Fact]
         public void General_settings_saved_are_those_Login_reads_at_the_next_start()
         {
+            string before = File.Exists(CommonFunctions.CurrentPath("DeviceParams.xml")) ? File.ReadAllText(CommonFunctions.CurrentPath("DeviceParams.xml")) : null;
             XmlDocument shipped = new XmlDocument();
             shipped.Load(Path.Combine(Repo, "004_FendaFen/DeviceParams.xml"));
             shipped.SelectSingleNode("DeviceParams/TCPServer").Attributes["Port"].Value = server.Port.ToString();
@@ -175,7 +176,7 @@ namespace FendaFen.Tests
                     run.DeleteValue("FendaFen", false);
                 }
                 SystemParams.Instance.StartRun = SystemParams.Instance.CheckPoint = false;
-                shipped.Save(CommonFunctions.CurrentPath("DeviceParams.xml"));
+                if (before != null) File.WriteAllText(CommonFunctions.CurrentPath("DeviceParams.xml"), before);
             }
         }
     }

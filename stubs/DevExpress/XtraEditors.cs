@@ -132,7 +132,7 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// A date editor shown and typed as yyyy-MM-dd; DateTime is the date without a time part.
     /// Del (or Ctrl+Del) clears it as DevExpress' null input does: Text is then "", EditValue null
-    /// and DateTime MinValue, until a date is picked or set.
+    /// and DateTime MinValue, until the calendar is opened or a date is set.
     /// </summary>
     public class DateEdit : DateTimePicker
     {
@@ -144,6 +144,8 @@ namespace DevExpress.XtraEditors
             Format = DateTimePickerFormat.Custom;
             CustomFormat = DateFormat;
             Properties = new RepositoryItemButtonEdit { OwnerEdit = this };
+            // Mono raises DropDown but not CloseUp, and picking the date already shown changes nothing.
+            DropDown += delegate { SetEmpty(false); };
         }
 
         public RepositoryItemButtonEdit Properties { get; }
@@ -191,12 +193,6 @@ namespace DevExpress.XtraEditors
         {
             SetEmpty(false);
             base.OnValueChanged(e);
-        }
-
-        protected override void OnCloseUp(EventArgs e)
-        {
-            SetEmpty(false);
-            base.OnCloseUp(e);
         }
     }
 
