@@ -46,6 +46,8 @@ namespace FendaFen
                 new MenuItem("显示主窗口", delegate { ShowMain(); }),
                 new MenuItem("退出", delegate { exiting = true; Close(); })
             });
+            // Login's single-instance check raises this window from another process while it is hidden in the tray.
+            Activated += delegate { if (!Visible) ShowMain(); };
             Shown += delegate { if (buttons.Controls.Count > 0) ((Button)buttons.Controls[0]).PerformClick(); };
         }
 
