@@ -49,7 +49,7 @@ namespace FendaFen.Tests
         void NewMan(int group, string name, string mobile, string company = "", string birthday = "")
         {
             ClientDB.ExecuteSQL("insert into AddressBook (UserMobile,ClientName,ClientPhone,GroupSid,ClientSex,ClientBirthday,ClientCompty,ClientRemark,ClientEmail,ClinentPin) values(?,?,?,?,?,?,?,?,?,?)",
-                phone, name, mobile, group, "女", birthday, company, "备注" + name, name + "@example.com", "");
+                phone, name, mobile, group, "女", birthday, company, "备注" + name, name + "@example.com", My_Excel.getSpells(name));
         }
 
         DataTable Book(int group)
@@ -81,6 +81,9 @@ namespace FendaFen.Tests
                 Call(form, "DoQuery", "-1", 1, 14);
                 Assert.Equal(9, ((DataSet)Field(form, "ds")).Tables[0].Rows.Count);
                 ((Control)Field(form, "QueryTxt")).Text = "00000";
+                Call(form, "DoQuery", "-1", 1, 14);
+                Assert.Equal("同事的朋友", ((DataSet)Field(form, "ds")).Tables[0].Rows[0]["ClientName"]);
+                ((Control)Field(form, "QueryTxt")).Text = "tsdp";
                 Call(form, "DoQuery", "-1", 1, 14);
                 Assert.Equal("同事的朋友", ((DataSet)Field(form, "ds")).Tables[0].Rows[0]["ClientName"]);
             }

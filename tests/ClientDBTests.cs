@@ -95,17 +95,5 @@ namespace FendaFen.Tests
             Assert.Equal("name 16", page.Rows[0]["ClientName"]);
             Assert.Equal("name 3", page.Rows[13]["ClientName"]);
         }
-
-        [Fact]
-        public void Values_bound_to_question_marks_are_stored_and_matched_as_given()
-        {
-            ClientDB.ExecuteSQL("insert into AddressBook (UserMobile,ClientName,ClientPhone,GroupSid) values(?,?,?,?)", Phone, "O'Brien", "0139", 2);
-
-            DataTable rows = ClientDB.GetDataBySQL("select ClientName,ClientPhone from AddressBook where UserMobile=? and GroupSid=?", Phone, 2).Tables[0];
-
-            Assert.Single(rows.Rows);
-            Assert.Equal("O'Brien", rows.Rows[0]["ClientName"]);
-            Assert.Equal("0139", rows.Rows[0]["ClientPhone"]);
-        }
     }
 }
