@@ -56,12 +56,12 @@ namespace FendaFen.Tests
             return Wait(page);
         }
 
-        /// <summary>The page in a main window, with its first group loaded.</summary>
+        /// <summary>The page in a main window, with its first group loaded (joined as MainFrome joins it: the window is up first).</summary>
         static CommNote Open(Form host)
         {
+            host.Show();
             CommNote page = new CommNote();
             host.Controls.Add(page);
-            host.Show();
             page.Show();
             Wait(page);
             return page;
