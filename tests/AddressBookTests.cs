@@ -10,6 +10,8 @@ using Lanbefen.SMSProtal.Communication;
 using TELNERIO;
 using Xunit;
 
+using static FendaFen.Tests.FormAccess;
+
 namespace FendaFen.Tests
 {
     /// <summary>The address book page (AddressFrome), its group dialog and the online book, import and export it opens.</summary>
@@ -25,17 +27,6 @@ namespace FendaFen.Tests
             SystemParams.Instance.MainPhone = phone;
             SystemParams.Instance.NetShow = false;
             SystemParams.Instance.NetId = true;
-        }
-
-        static object Call(object target, string method, params object[] args)
-        {
-            Type type = target as Type ?? target.GetType();
-            return type.GetMethod(method, Any).Invoke(target is Type ? null : target, args);
-        }
-
-        static object Field(object target, string name)
-        {
-            return target.GetType().GetField(name, Any).GetValue(target);
         }
 
         /// <summary>a group as addgrFrome writes it</summary>
@@ -69,40 +60,23 @@ namespace FendaFen.Tests
             using (AddressFrome form = new AddressFrome())
             {
                 Call(form, "DoQuery", group.ToString(), 1, 14);
-                DataTable page = ((DataSet)Field(form, "ds")).Tables[0];
+                DataTable page = Field<DataSet>(form, "ds").Tables[0];
                 Assert.Equal(new object[] { 14, "同事17", 2 }, new object[] { page.Rows.Count, page.Rows[0]["ClientName"], form.TotalPageNum });
 
                 Call(form, "DoQuery", group.ToString(), 2, 14);
-                page = ((DataSet)Field(form, "ds")).Tables[0];
+                page = Field<DataSet>(form, "ds").Tables[0];
                 Assert.Equal(new[] { "同事3", "同事2", "同事1" }, page.Rows.Cast<DataRow>().Select(r => r["ClientName"].ToString()));
                 Assert.Equal(2, form.PageIndex);
 
-                ((Control)Field(form, "QueryTxt")).Text = "同事1";
+                Field<Control>(form, "QueryTxt").Text = "同事1";
                 Call(form, "DoQuery", "-1", 1, 14);
-                Assert.Equal(9, ((DataSet)Field(form, "ds")).Tables[0].Rows.Count);
-                ((Control)Field(form, "QueryTxt")).Text = "00000";
+                Assert.Equal(9, Field<DataSet>(form, "ds").Tables[0].Rows.Count);
+                Field<Control>(form, "QueryTxt").Text = "00000";
                 Call(form, "DoQuery", "-1", 1, 14);
-                Assert.Equal("同事的朋友", ((DataSet)Field(form, "ds")).Tables[0].Rows[0]["ClientName"]);
-                ((Control)Field(form, "QueryTxt")).Text = "tsdp";
+                Assert.Equal("同事的朋友", Field<DataSet>(form, "ds").Tables[0].Rows[0]["ClientName"]);
+                Field<Control>(form, "QueryTxt").Text = "tsdp";
                 Call(form, "DoQuery", "-1", 1, 14);
-                Assert.Equal("同事的朋友", ((DataSet)Field(form, "ds")).Tables[0].Rows[0]["ClientName"]);
-            }
-        }
-
-        /// <summary>does what the user does in the next dialog of type T once it shows</summary>
-        static void WhenShown<T>(Action<T> act) where T : Form
-        {
-            for (int i = 0; i < 200; i++)
-            {
-                T form = null;
-                try { form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.IsHandleCreated && f.Visible); }
-                catch (InvalidOperationException) { }
-                if (form != null)
-                {
-                    form.Invoke((MethodInvoker)delegate { act(form); });
-                    return;
-                }
-                Thread.Sleep(50);
+                Assert.Equal("同事的朋友", Field<DataSet>(form, "ds").Tables[0].Rows[0]["ClientName"]);
             }
         }
 
@@ -111,17 +85,13 @@ namespace FendaFen.Tests
         {
             SystemParams.Instance.NetShow = true;
             int group = NewGroup("同事");
-            Thread user = new Thread(delegate()
+            WhenShown<addrAddMan>(editor =>
             {
-                WhenShown<addrAddMan>(editor =>
-                {
-                    ((Control)Field(editor, "ClientName")).Text = "钱七";
-                    ((Control)Field(editor, "ClientPhone")).Text = "13712345678";
-                    Call(editor, "BtnSave_Click", null, EventArgs.Empty);
-                });
-                WhenShown<NetNote>(note => ((Button)Field(note, "BtnSure")).PerformClick());
-            }) { IsBackground = true };
-            user.Start();
+                Field<Control>(editor, "ClientName").Text = "钱七";
+                Field<Control>(editor, "ClientPhone").Text = "13712345678";
+                Call(editor, "BtnSave_Click", null, EventArgs.Empty);
+            });
+            Thread user = WhenShown<NetNote>(note => Field<Button>(note, "BtnSure").PerformClick());
             using (AddressFrome form = new AddressFrome())
             {
                 Call(form, "DoQuery", group.ToString(), 1, 14);
@@ -150,7 +120,7 @@ namespace FendaFen.Tests
                 {
                     form.GetType().GetField("PathFile", Any).SetValue(form, path); // as OpenWindows sets it
                     object[] args = { from, path, 0 };
-                    form.GetType().GetMethod("ExPlorer", Any).Invoke(form, args);
+                    Call(form, "ExPlorer", args);
                     Assert.Equal(2, args[2]);
                 }
                 int to = NewGroup("导入");
@@ -184,7 +154,7 @@ namespace FendaFen.Tests
             using (DialogAnswerer answerer = new DialogAnswerer())
             {
                 Call(form, "LoadNetBook");
-                ((CheckBox)Field(form, "CheckAll")).Checked = true;
+                Field<CheckBox>(form, "CheckAll").Checked = true;
                 Call(form, "BtnCopy_Click", null, EventArgs.Empty);
 
                 Assert.Equal(DialogResult.OK, form.DialogResult);
@@ -206,7 +176,7 @@ namespace FendaFen.Tests
             using (DialogAnswerer answerer = new DialogAnswerer())
             {
                 Call(form, "DoQuery", group.ToString(), 1, 14);
-                DataTable page = ((DataSet)Field(form, "ds")).Tables[0];
+                DataTable page = Field<DataSet>(form, "ds").Tables[0];
                 Call(form, "BtnDelMan_Click", null, EventArgs.Empty);
                 page.Rows[0]["FSelected"] = true;
                 page.Rows[2]["FSelected"] = true;
@@ -223,7 +193,7 @@ namespace FendaFen.Tests
             using (addgrFrome dialog = new addgrFrome())
             {
                 Call(dialog, "BindGroup");
-                ((Control)Field(dialog, "Gname")).Text = "家人";
+                Field<Control>(dialog, "Gname").Text = "家人";
                 Call(dialog, "NewData");
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
             }
@@ -236,7 +206,7 @@ namespace FendaFen.Tests
             using (DialogAnswerer answerer = new DialogAnswerer())
             {
                 Call(dialog, "BindGroup");
-                ((ComboBox)Field(dialog, "GListName")).SelectedIndex = 1;
+                Field<ComboBox>(dialog, "GListName").SelectedIndex = 1;
                 Call(dialog, "BtnDel_Click", null, EventArgs.Empty);
                 Assert.Equal("删除成功...", answerer.Messages.Last());
             }

@@ -9,6 +9,8 @@ using Lanbefen.SMSProtal.Communication;
 using TELNERIO;
 using Xunit;
 
+using static FendaFen.Tests.FormAccess;
+
 namespace FendaFen.Tests
 {
     /// <summary>The home page, the Weibo binding and phone management against the server stand-in.</summary>
@@ -23,38 +25,6 @@ namespace FendaFen.Tests
             SystemParams.Instance.MainPhone = Demo;
             SystemParams.Instance.PassWord = Pwd;
             SystemParams.Instance.SystemID = 1;
-        }
-
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        static void Call(object form, string method, params object[] args)
-        {
-            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
-        }
-
-        /// <summary>Waits for the modal dialog of type T, fills it as a user would and clicks its OK button.</summary>
-        static Thread FillDialog<T>(Action<T> fill, string okHandler) where T : Form
-        {
-            Thread thread = new Thread(() =>
-            {
-                for (int i = 0; i < 200; i++)
-                {
-                    foreach (Form form in Application.OpenForms)
-                    {
-                        if (form is T dialog && dialog.IsHandleCreated && dialog.Visible)
-                        {
-                            dialog.BeginInvoke((MethodInvoker)delegate { fill(dialog); Call(dialog, okHandler, null, EventArgs.Empty); });
-                            return;
-                        }
-                    }
-                    Thread.Sleep(50);
-                }
-            }) { IsBackground = true };
-            thread.Start();
-            return thread;
         }
 
         [Fact]
@@ -82,11 +52,12 @@ namespace FendaFen.Tests
                 using (DialogAnswerer answers = new DialogAnswerer(DialogResult.Yes))
                 using (IndexFrome index = new IndexFrome())
                 {
-                    Thread filler = FillDialog<WebAppBind>(bind =>
+                    Thread filler = WhenShown<WebAppBind>(bind =>
                     {
                         Field<TextBox>(bind, "WeiboPhone").Text = "weibo@example.com";
                         Field<TextBox>(bind, "WeiboPwd").Text = "wb-secret";
-                    }, "BtnSure_Click");
+                        Call(bind, "BtnSure_Click", null, EventArgs.Empty);
+                    });
                     Call(index, "SaveLgin");
                     filler.Join();
                     Assert.Contains("恭喜你，绑定成功!", answers.Messages);
@@ -118,19 +89,24 @@ namespace FendaFen.Tests
             using (PhoneFrome phone = new PhoneFrome())
             {
                 phone.Show();
-                Thread filler = FillDialog<SpNewFrome>(dialog =>
+                Thread filler = WhenShown<SpNewFrome>(dialog =>
                 {
                     Field<TextBox>(dialog, "NameText").Text = "张三";
                     Field<TextBox>(dialog, "PhoneText").Text = "13912345678";
                     Field<TextBox>(dialog, "EmailText").Text = "zs@example.com";
-                }, "BtnSure_Click");
+                    Call(dialog, "BtnSure_Click", null, EventArgs.Empty);
+                });
                 Call(phone, "BtnNew_Click", null, EventArgs.Empty);
                 filler.Join();
                 var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(phone, "UserView");
                 DataRow row = view.GetDataRow(0);
                 Assert.Equal(new object[] { "张三", "13912345678", "zs@example.com" }, new[] { row["CONTACTNAME"], row["CONTACTPHONE"], row["CONTACTEMAIL"] });
 
-                filler = FillDialog<SpNewFrome>(dialog => Field<TextBox>(dialog, "PhoneText").Text = "13987654321", "BtnSure_Click");
+                filler = WhenShown<SpNewFrome>(dialog =>
+                {
+                    Field<TextBox>(dialog, "PhoneText").Text = "13987654321";
+                    Call(dialog, "BtnSure_Click", null, EventArgs.Empty);
+                });
                 Call(phone, "BtnEdit_Click", null, EventArgs.Empty);
                 filler.Join();
                 Assert.Equal("13987654321", view.GetDataRow(0)["CONTACTPHONE"]);

@@ -9,6 +9,8 @@ using Lanbefen.SMSProtal.Communication;
 using TELNERIO;
 using Xunit;
 
+using static FendaFen.Tests.FormAccess;
+
 namespace FendaFen.Tests
 {
     /// <summary>The outbox page (ManagerSms) as a user drives it against the server stand-in.</summary>
@@ -22,16 +24,6 @@ namespace FendaFen.Tests
             SystemParams.Instance.Ty_Point = server.Port.ToString();
             SystemParams.Instance.MainPhone = Demo;
             SystemParams.Instance.PassWord = Pwd;
-        }
-
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        static void Call(object form, string method, params object[] args)
-        {
-            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
         }
 
         /// <summary>Runs a user action of the page and pumps messages until its query has been shown.</summary>

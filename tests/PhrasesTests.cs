@@ -11,6 +11,8 @@ using Lanbefen.SMSProtal.Communication;
 using TELNERIO;
 using Xunit;
 
+using static FendaFen.Tests.FormAccess;
+
 namespace FendaFen.Tests
 {
     /// <summary>The common phrases page (CommNote) as a user drives it: group bar, paging, favourites.</summary>
@@ -26,20 +28,10 @@ namespace FendaFen.Tests
             File.Delete(CommonFunctions.CurrentPath("\\ClientDB.mdb"));
         }
 
-        static object Field(CommNote page, string name)
-        {
-            return typeof(CommNote).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
-        }
-
-        static void Call(CommNote page, string method, params object[] args)
-        {
-            typeof(CommNote).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, args);
-        }
-
         /// <summary>Pumps messages until the page has bound the phrases it loaded.</summary>
         static DataTable Wait(CommNote page)
         {
-            GridControl grid = (GridControl)Field(page, "GridComm");
+            GridControl grid = Field<GridControl>(page, "GridComm");
             for (int i = 0; i < 500 && grid.DataSource == null; i++)
             {
                 Application.DoEvents();
@@ -51,7 +43,7 @@ namespace FendaFen.Tests
         /// <summary>Runs a user action and waits for the phrases it loads.</summary>
         static DataTable Loaded(CommNote page, Action action)
         {
-            ((GridControl)Field(page, "GridComm")).DataSource = null;
+            Field<GridControl>(page, "GridComm").DataSource = null;
             action();
             return Wait(page);
         }
@@ -69,7 +61,7 @@ namespace FendaFen.Tests
 
         static Label GroupLabel(CommNote page, string name)
         {
-            return ((Control)Field(page, "CommList")).Controls.OfType<Label>().Single(l => l.Text == name);
+            return Field<Control>(page, "CommList").Controls.OfType<Label>().Single(l => l.Text == name);
         }
 
         static void Click(CommNote page, string group)
@@ -131,7 +123,7 @@ namespace FendaFen.Tests
             {
                 CommNote page = Open(host);
                 DataTable shown = Loaded(page, () => Click(page, "我的收藏夹"));
-                GridControl grid = (GridControl)Field(page, "GridComm");
+                GridControl grid = Field<GridControl>(page, "GridComm");
                 grid.CurrentCell = grid.Rows[Array.IndexOf(Contents(shown), Meeting)].Cells[0];
 
                 Call(page, "BtnDelMan_Click", null, EventArgs.Empty);

@@ -9,6 +9,8 @@ using Lanbefen.SMSProtal.Communication;
 using TELNERIO;
 using Xunit;
 
+using static FendaFen.Tests.FormAccess;
+
 namespace FendaFen.Tests
 {
     /// <summary>Write SMS: SendMesg's own send path on a form filled as a user would, against the server stand-in.</summary>
@@ -25,11 +27,6 @@ namespace FendaFen.Tests
             SystemParams.Instance.MainPhone = Demo;
             SystemParams.Instance.PassWord = "123456";
             SystemParams.Instance.ServerTime = DateTime.Now;
-        }
-
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         static SendMesg Filled(string content, string phones, string sign = null)
@@ -55,7 +52,7 @@ namespace FendaFen.Tests
 
         static void Send(SendMesg form)
         {
-            typeof(SendMesg).GetMethod("Btn_Send_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            Call(form, "Btn_Send_Click", null, EventArgs.Empty);
         }
 
         static DataTable Sent(string status, string dest)
@@ -144,33 +141,16 @@ namespace FendaFen.Tests
         {
             string phone = "13744440041";
             ClientDB.ExecuteSQL("delete from AddressBook where ClientPhone = ?", phone);
-            bool stop = false;
             // The contact editor opened by the offer: the user types a name and saves.
-            Thread editor = new Thread(delegate()
+            WhenShown<addrAddMan>(form =>
             {
-                while (!stop)
-                {
-                    addrAddMan form = null;
-                    try { form = Application.OpenForms.OfType<addrAddMan>().FirstOrDefault(f => f.IsHandleCreated && f.Visible); }
-                    catch (InvalidOperationException) { }
-                    if (form != null)
-                    {
-                        form.BeginInvoke((MethodInvoker)delegate
-                        {
-                            Field<Control>(form, "ClientName").Text = "李四";
-                            typeof(addrAddMan).GetMethod("BtnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-                        });
-                        return;
-                    }
-                    Thread.Sleep(50);
-                }
-            }) { IsBackground = true };
-            editor.Start();
+                Field<Control>(form, "ClientName").Text = "李四";
+                Call(form, "BtnSave_Click", null, EventArgs.Empty);
+            });
             using (DialogAnswerer dialogs = new DialogAnswerer(text => text == "是否添加号码入通讯录？" ? DialogResult.Yes : DialogResult.OK))
             {
                 Send(Filled("你好", phone));
                 Assert.Equal(new[] { "短信提交完毕共:1条，成功1条，失败0条.", "是否添加号码入通讯录？" }, dialogs.Messages.ToArray());
-                stop = true;
 
                 DataTable book = ClientDB.GetDataBySQL("select ClientName, GroupSid, ClinentPin from AddressBook where UserMobile = ? and ClientPhone = ?", Demo, phone).Tables[0];
                 Assert.Equal(new object[] { "李四", 0L, My_Excel.getSpells("李四") }, book.Rows.Cast<DataRow>().Single().ItemArray);

@@ -11,6 +11,8 @@ using Microsoft.Win32;
 using TELNERIO;
 using Xunit;
 
+using static FendaFen.Tests.FormAccess;
+
 namespace FendaFen.Tests
 {
     /// <summary>The settings page (SystemFrome) as a user drives it against the server stand-in.</summary>
@@ -28,17 +30,6 @@ namespace FendaFen.Tests
             SystemParams.Instance.MainPhone = Demo;
         }
 
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        static void Call(object form, string method)
-        {
-            MethodInfo m = form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
-            m.Invoke(form, m.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty });
-        }
-
         /// <summary>The page in a main window, switched to the tab the user clicks.</summary>
         static SystemFrome Open(Form host, string tab)
         {
@@ -48,7 +39,7 @@ namespace FendaFen.Tests
             page.Show();
             XtraTabControl tabs = Field<XtraTabControl>(page, "XtraCon");
             tabs.SelectedTabPage = Field<XtraTabPage>(page, tab);
-            Call(page, "XtraCon_Click");
+            Call(page, "XtraCon_Click", null, EventArgs.Empty);
             return page;
         }
 
@@ -62,7 +53,7 @@ namespace FendaFen.Tests
                 Field<Control>(page, "NewTxt").Text = password;
                 Field<Control>(page, "DoubleTxt").Text = repeat;
                 Field<Control>(page, "YanZhengText").Text = captcha ?? Field<string>(page, "str");
-                Call(page, "Btn_Pwd_Click");
+                Call(page, "Btn_Pwd_Click", null, EventArgs.Empty);
                 return string.Join("|", dialogs.Messages);
             }
         }
@@ -125,7 +116,7 @@ namespace FendaFen.Tests
                 foreach (string choice in new[] { "GrFLabel", "GrLabel" })
                 {
                     Field<RadioButton>(page, choice).Checked = true;
-                    Call(page, "BtnEdit_Click");
+                    Call(page, "BtnEdit_Click", null, EventArgs.Empty);
                     Assert.True(Field<RadioButton>(Info(host), choice).Checked);
                 }
                 Assert.Equal(new[] { "修改成功...", "修改成功..." }, dialogs.Messages.ToArray());
@@ -151,7 +142,7 @@ namespace FendaFen.Tests
                     Field<RadioButton>(page, "RadioHideen").Checked = true;
                     Field<RadioButton>(page, "RadioUnNet").Checked = true;
                     Field<CheckBox>(page, "CheckTip").Checked = false;
-                    Call(page, "BtnSure_Click");
+                    Call(page, "BtnSure_Click", null, EventArgs.Empty);
                     Assert.Equal(new[] { "修改成功..." }, dialogs.Messages.ToArray());
                 }
                 using (RegistryKey run = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run"))

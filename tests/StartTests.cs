@@ -8,6 +8,8 @@ using AutoUpdate;
 using CommonLIB;
 using Xunit;
 
+using static FendaFen.Tests.FormAccess;
+
 namespace FendaFen.Tests
 {
     public class StartTests : IClassFixture<SmsServerFixture>
@@ -33,16 +35,11 @@ namespace FendaFen.Tests
         static DialogResult LogIn(string phone, string password, DialogAnswerer dialogs)
         {
             Login login = new Login();
-            Set(login, "LoginPhoneTxt", phone);
-            Set(login, "LoginPassTxt", password);
-            ((CheckBox)typeof(Login).GetField("LoginRememberCard", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(login)).Checked = true;
-            typeof(Login).GetMethod("LoginFunc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+            Field<Control>(login, "LoginPhoneTxt").Text = phone;
+            Field<Control>(login, "LoginPassTxt").Text = password;
+            Field<CheckBox>(login, "LoginRememberCard").Checked = true;
+            Call(login, "LoginFunc");
             return login.DialogResult;
-        }
-
-        static void Set(Login login, string field, string text)
-        {
-            ((Control)typeof(Login).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(login)).Text = text;
         }
 
         [Fact]
