@@ -167,12 +167,12 @@ namespace SmsServer
         bool Register(string kind, string phone)
         {
             string password = new Random().Next(100000, 1000000).ToString();
+            bool known = Scalar("SELECT PHONE FROM Account WHERE PHONE = @p0", phone) != null;
             if (kind == "ZD")
             {
-                return Scalar("SELECT PHONE FROM Account WHERE PHONE = @p0", phone) != null
-                    && Gateway(phone, "新浪微博一键注册成功，微博帐号为本手机号，密码：" + password);
+                return known && Gateway(phone, "新浪微博一键注册成功，微博帐号为本手机号，密码：" + password);
             }
-            if (Scalar("SELECT PHONE FROM Account WHERE PHONE = @p0", phone) != null || !Gateway(phone, "注册成功，您的短信平台登录密码是：" + password))
+            if (known || !Gateway(phone, "注册成功，您的短信平台登录密码是：" + password))
             {
                 return false;
             }
