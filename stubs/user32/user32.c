@@ -8,6 +8,7 @@
 #include <X11/Xatom.h>
 #include <stdint.h>
 #include <string.h>
+#include <unistd.h>
 
 static Display *open_display(void)
 {
@@ -65,12 +66,27 @@ intptr_t FindWindow(const char *class_name, const char *window_name)
     return (intptr_t)find_titled(d, DefaultRootWindow(d), window_name, 0);
 }
 
+/* As on Windows, the window is also activated. Mono's forms follow the root window's _NET_ACTIVE_WINDOW,
+   which a window manager keeps; with none running, the stand-in sets it as one would. A window manager
+   clears it when the active window is hidden: that is done first, and the programs are given a moment to
+   see it, so that a window hidden while it was active is activated again. */
+static void activate(Display *d, Window w)
+{
+    Atom active = XInternAtom(d, "_NET_ACTIVE_WINDOW", False);
+    Window none = None;
+    XChangeProperty(d, DefaultRootWindow(d), active, XA_WINDOW, 32, PropModeReplace, (unsigned char *)&none, 1);
+    XSync(d, False);
+    usleep(100000);
+    XChangeProperty(d, DefaultRootWindow(d), active, XA_WINDOW, 32, PropModeReplace, (unsigned char *)&w, 1);
+}
+
 int SetForegroundWindow(intptr_t hwnd)
 {
     Display *d = open_display();
     if (!d || !hwnd)
         return 0;
     XRaiseWindow(d, (Window)hwnd);
+    activate(d, (Window)hwnd);
     XFlush(d);
     return 1;
 }
@@ -82,8 +98,10 @@ int ShowWindowAsync(intptr_t hwnd, int cmd)
         return 0;
     if (cmd == 0)
         XUnmapWindow(d, (Window)hwnd);
-    else
+    else {
         XMapRaised(d, (Window)hwnd);
+        activate(d, (Window)hwnd);
+    }
     XFlush(d);
     return 1;
 }
