@@ -166,6 +166,37 @@ namespace FendaFen.Tests
         }
 
         [Fact]
+        public void Online_contact_with_an_unpadded_birthday_opens_in_the_editor_with_it_empty_and_saves()
+        {
+            // InSertNetBook sends 1990-5-20 up as "1990520"; the copy keeps what it cannot read as it is.
+            Communication.UpdateNetGroup(phone, "6", "旧友", 0);
+            Communication.UpdateNetBook(phone, "6", "王五", "13922220000", "", "", "1990520", "男", 0);
+            using (NetBookFrome book = new NetBookFrome())
+            using (new DialogAnswerer())
+            {
+                Call(book, "LoadNetBook");
+                Field<CheckBox>(book, "CheckAll").Checked = true;
+                Call(book, "BtnCopy_Click", null, EventArgs.Empty);
+            }
+            int group = CommonFunctions.ToInt(ClientDB.GetDataBySQL("select Groupid from AddressGroup where UserMobile=? and GroupName=?", phone, "旧友").Tables[0].Rows[0][0]);
+            string birthday = null;
+            WhenShown<addrAddMan>(editor =>
+            {
+                birthday = Field<Control>(editor, "ClientBirthday").Text;
+                Field<Control>(editor, "ClientCompty").Text = "王氏";
+                Call(editor, "BtnSave_Click", null, EventArgs.Empty);
+            });
+            using (AddressFrome form = new AddressFrome())
+            {
+                Call(form, "DoQuery", group.ToString(), 1, 14);
+                DataRow row = Field<DataSet>(form, "ds").Tables[0].Rows[0];
+                Assert.Equal(DialogResult.OK, addrAddMan.EditBill(ref row));
+            }
+            Assert.Equal("", birthday);
+            Assert.Equal("王氏", Book(group).Rows[0]["ClientCompty"]);
+        }
+
+        [Fact]
         public void Ticked_contacts_are_deleted_and_nothing_ticked_is_told()
         {
             int group = NewGroup("同学");

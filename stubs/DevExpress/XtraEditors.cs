@@ -153,13 +153,14 @@ namespace DevExpress.XtraEditors
         public System.DateTime DateTime
         {
             get { return empty ? System.DateTime.MinValue : Value.Date; }
-            set { SetEmpty(false); Value = value; }
+            // DateTime.MinValue is the empty value, as in the real DateEdit.
+            set { SetEmpty(value == System.DateTime.MinValue); if (!empty) Value = value; }
         }
 
         public object EditValue
         {
             get { return empty ? null : (object)Value; }
-            set { SetEmpty(false); Value = Convert.ToDateTime(value, CultureInfo.CurrentCulture); }
+            set { DateTime = Convert.ToDateTime(value, CultureInfo.CurrentCulture); }
         }
 
         public override string Text
