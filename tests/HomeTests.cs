@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -39,6 +40,32 @@ namespace FendaFen.Tests
                 Assert.Equal("当月流量:2条", Field<Label>(index, "T_Mondy").Text);
                 Assert.Equal("   新春佳节将至，祝您和家人身体健康、万事如意、阖家幸福！", Field<Label>(index, "In_Dayly").Text);
                 Assert.Equal("http://127.0.0.1/notice.html", Field<string>(index, "Pro_Url"));
+            }
+        }
+
+        [Fact]
+        public void Write_page_opened_again_from_the_main_window_offers_the_contact_added_meanwhile()
+        {
+            string mobile = "1371111" + new Random().Next(1000, 9999);
+            using (MainFrome main = new MainFrome())
+            {
+                main.Show();
+                Application.DoEvents();
+                Button[] buttons = Field<FlowLayoutPanel>(main, "buttons").Controls.OfType<Button>().ToArray();
+                Button write = buttons.Single(b => b.Text == "写短信");
+                write.PerformClick();
+                SendMesg first = (SendMesg)Field<TELNERIO.BaseUI.SearchFrome>(main, "page");
+                ClientDB.ExecuteSQL("insert into AddressBook (UserMobile,ClientName,ClientPhone,GroupSid) values(?,?,?,0)", Demo, "赵六", mobile);
+
+                // every page in turn, without waiting for their loading, then the write page again
+                foreach (Button button in Enumerable.Reverse(buttons).Append(write))
+                {
+                    button.PerformClick();
+                    Application.DoEvents();
+                }
+                SendMesg again = (SendMesg)Field<TELNERIO.BaseUI.SearchFrome>(main, "page");
+                Assert.True(first.IsDisposed);
+                Assert.Contains(mobile, Field<DataSet>(again, "dsAddrBook").Tables[0].Rows.Cast<DataRow>().Select(r => r["ClientPhone"].ToString()));
             }
         }
 

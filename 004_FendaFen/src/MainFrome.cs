@@ -16,7 +16,7 @@ namespace FendaFen
         private readonly Panel content = new Panel();
         private readonly NotifyIcon tray = new NotifyIcon();
         private readonly Dictionary<Button, Func<SearchFrome>> pages = new Dictionary<Button, Func<SearchFrome>>();
-        private readonly Dictionary<Button, SearchFrome> opened = new Dictionary<Button, SearchFrome>();
+        private SearchFrome page;
         private bool exiting;
 
         public MainFrome()
@@ -61,18 +61,17 @@ namespace FendaFen
             buttons.Controls.Add(button);
         }
 
+        // Each page loads its data when it is created, so a page button opens its page anew each time.
         private void Page_Click(object sender, EventArgs e)
         {
-            Button button = (Button)sender;
-            SearchFrome page;
-            if (!opened.TryGetValue(button, out page))
+            if (page != null)
             {
-                page = pages[button]();
-                opened.Add(button, page);
-                content.Controls.Add(page);
+                page.Close();
+                page.Dispose();
             }
+            page = pages[(Button)sender]();
+            content.Controls.Add(page);
             page.Show();
-            page.BringToFront();
         }
 
         private void ShowMain()
