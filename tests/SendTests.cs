@@ -81,6 +81,13 @@ namespace FendaFen.Tests
         }
 
         [Fact]
+        public void Typing_the_signature_changes_the_character_count_at_once()
+        {
+            SendMesg form = Filled(new string('字', 23), "13744440051", "张三李四");
+            Assert.Equal("短信内容(29字)", Field<Label>(form, "Tip_Title").Text);
+        }
+
+        [Fact]
         public void A_keyword_in_the_text_stops_the_send()
         {
             using (DialogAnswerer dialogs = new DialogAnswerer())

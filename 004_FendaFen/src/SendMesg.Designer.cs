@@ -532,6 +532,7 @@ namespace FendaFen
             this.SignCont.Name = "SignCont";
             this.SignCont.Size = new System.Drawing.Size(117, 21);
             this.SignCont.TabIndex = 48;
+            this.SignCont.EditValueChanged += new System.EventHandler(this.SignCont_EditValueChanged);
             this.SignCont.Leave += new System.EventHandler(this.SignCont_Leave);
             // 
             // PhoneContent
