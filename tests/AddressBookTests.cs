@@ -43,6 +43,25 @@ namespace FendaFen.Tests
                 phone, name, mobile, group, "女", birthday, company, "备注" + name, name + "@example.com", My_Excel.getSpells(name));
         }
 
+        int GroupId(string name)
+        {
+            return CommonFunctions.ToInt(ClientDB.GetDataBySQL("select Groupid from AddressGroup where UserMobile=? and GroupName=?", phone, name).Tables[0].Rows[0][0]);
+        }
+
+        /// <summary>the whole online book ticked and copied into the local book in NetBookFrome; its result and messages</summary>
+        DialogResult CopyOnlineBook(out string[] messages)
+        {
+            using (NetBookFrome form = new NetBookFrome())
+            using (DialogAnswerer answerer = new DialogAnswerer())
+            {
+                Call(form, "LoadNetBook");
+                Field<CheckBox>(form, "CheckAll").Checked = true;
+                Call(form, "BtnCopy_Click", null, EventArgs.Empty);
+                messages = answerer.Messages.ToArray();
+                return form.DialogResult;
+            }
+        }
+
         DataTable Book(int group)
         {
             return ClientDB.GetDataBySQL("select ClientName,ClientPhone,ClientCompty,ClientSex,ClientBirthday,ClientEmail,ClientRemark from AddressBook where UserMobile=? and GroupSid=? order by ClientPhone", phone, group).Tables[0];
@@ -150,18 +169,10 @@ namespace FendaFen.Tests
         {
             Communication.UpdateNetGroup(phone, "5", "客户", 0);
             Communication.UpdateNetBook(phone, "5", "李四", "13911110000", "ls@example.com", "李氏", "20100607", "男", 0);
-            using (NetBookFrome form = new NetBookFrome())
-            using (DialogAnswerer answerer = new DialogAnswerer())
-            {
-                Call(form, "LoadNetBook");
-                Field<CheckBox>(form, "CheckAll").Checked = true;
-                Call(form, "BtnCopy_Click", null, EventArgs.Empty);
-
-                Assert.Equal(DialogResult.OK, form.DialogResult);
-                Assert.Equal(new[] { "成功复制到本地地址本：1个群组，1条联系人!" }, answerer.Messages);
-            }
-            DataRow group = ClientDB.GetDataBySQL("select Groupid from AddressGroup where UserMobile=? and GroupName=?", phone, "客户").Tables[0].Rows[0];
-            DataRow man = Book(CommonFunctions.ToInt(group[0])).Rows[0];
+            string[] messages;
+            Assert.Equal(DialogResult.OK, CopyOnlineBook(out messages));
+            Assert.Equal(new[] { "成功复制到本地地址本：1个群组，1条联系人!" }, messages);
+            DataRow man = Book(GroupId("客户")).Rows[0];
             Assert.Equal(new object[] { "李四", "13911110000", "李氏", "男", "2010-6-7", "ls@example.com" }, man.ItemArray.Take(6));
         }
 
@@ -171,14 +182,9 @@ namespace FendaFen.Tests
             // InSertNetBook sends 1990-5-20 up as "1990520"; the copy keeps what it cannot read as it is.
             Communication.UpdateNetGroup(phone, "6", "旧友", 0);
             Communication.UpdateNetBook(phone, "6", "王五", "13922220000", "", "", "1990520", "男", 0);
-            using (NetBookFrome book = new NetBookFrome())
-            using (new DialogAnswerer())
-            {
-                Call(book, "LoadNetBook");
-                Field<CheckBox>(book, "CheckAll").Checked = true;
-                Call(book, "BtnCopy_Click", null, EventArgs.Empty);
-            }
-            int group = CommonFunctions.ToInt(ClientDB.GetDataBySQL("select Groupid from AddressGroup where UserMobile=? and GroupName=?", phone, "旧友").Tables[0].Rows[0][0]);
+            string[] messages;
+            CopyOnlineBook(out messages);
+            int group = GroupId("旧友");
             string birthday = null;
             WhenShown<addrAddMan>(editor =>
             {
@@ -228,7 +234,7 @@ namespace FendaFen.Tests
                 Call(dialog, "NewData");
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
             }
-            int group = CommonFunctions.ToInt(ClientDB.GetDataBySQL("select Groupid from AddressGroup where UserMobile=? and GroupName=?", phone, "家人").Tables[0].Rows[0][0]);
+            int group = GroupId("家人");
             DataTable net = Communication.NetBookGroup(phone).Tables[0];
             Assert.Equal(new object[] { group.ToString(), "家人" }, net.Rows[0].ItemArray);
 
