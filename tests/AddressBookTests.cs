@@ -108,6 +108,8 @@ namespace FendaFen.Tests
             {
                 Field<Control>(editor, "ClientName").Text = "钱七";
                 Field<Control>(editor, "ClientPhone").Text = "13712345678";
+                Field<DateTimePicker>(editor, "ClientBirthday").Value = new DateTime(1990, 5, 20);
+                Field<DateTimePicker>(editor, "ClientBirthday").Checked = true;
                 Call(editor, "BtnSave_Click", null, EventArgs.Empty);
             });
             Thread user = WhenShown<NetNote>(note => Field<Button>(note, "BtnSure").PerformClick());
@@ -121,7 +123,8 @@ namespace FendaFen.Tests
 
             Assert.Equal("钱七", Book(group).Rows[0]["ClientName"]);
             Assert.True(Communication.SelOneNetBook(phone, "13712345678"));
-            Assert.Equal("钱七", Communication.NetBook(phone, group.ToString()).Tables[0].Rows[0]["NAME"]);
+            DataRow online = Communication.NetBook(phone, group.ToString()).Tables[0].Rows[0];
+            Assert.Equal(new object[] { "钱七", "19900520" }, new[] { online["NAME"], online["BIRTHDAY"] });
         }
 
         [Theory]
@@ -177,9 +180,9 @@ namespace FendaFen.Tests
         }
 
         [Fact]
-        public void Online_contact_with_an_unpadded_birthday_opens_in_the_editor_with_it_empty_and_saves()
+        public void Online_contact_with_an_unreadable_birthday_opens_in_the_editor_with_it_empty_and_saves_it_empty()
         {
-            // InSertNetBook sends 1990-5-20 up as "1990520"; the copy keeps what it cannot read as it is.
+            // The copy keeps an online birthday that is not yyyyMMdd as it is.
             Communication.UpdateNetGroup(phone, "6", "旧友", 0);
             Communication.UpdateNetBook(phone, "6", "王五", "13922220000", "", "", "1990520", "男", 0);
             string[] messages;
@@ -199,7 +202,7 @@ namespace FendaFen.Tests
                 Assert.Equal(DialogResult.OK, addrAddMan.EditBill(ref row));
             }
             Assert.Equal("", birthday);
-            Assert.Equal("王氏", Book(group).Rows[0]["ClientCompty"]);
+            Assert.Equal(new object[] { "王氏", "" }, new[] { Book(group).Rows[0]["ClientCompty"], Book(group).Rows[0]["ClientBirthday"] });
         }
 
         [Fact]

@@ -1169,7 +1169,7 @@ namespace FendaFen
                 try
                 {
                     string[] Bir = Birthday.Split('-');
-                    Birthday = Bir[0] + Bir[1] + Bir[2];
+                    Birthday = Bir[0] + Bir[1].PadLeft(2, '0') + Bir[2].PadLeft(2, '0');
                 }
                 catch
                 {

@@ -107,7 +107,7 @@ namespace FendaFen
             if (Field("ClientBirthday") != "")
             {
                 ClientBirthday.DateTime = CommonFunctions.ToDateTime(Field("ClientBirthday"));
-                ClientBirthday.Checked = true;
+                ClientBirthday.Checked = ClientBirthday.DateTime != DateTime.MinValue;
             }
             else
             {
