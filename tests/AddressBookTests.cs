@@ -108,8 +108,9 @@ namespace FendaFen.Tests
             {
                 Field<Control>(editor, "ClientName").Text = "钱七";
                 Field<Control>(editor, "ClientPhone").Text = "13712345678";
-                Field<DateTimePicker>(editor, "ClientBirthday").Value = new DateTime(1990, 5, 20);
-                Field<DateTimePicker>(editor, "ClientBirthday").Checked = true;
+                DateTimePicker birthday = Field<DateTimePicker>(editor, "ClientBirthday");
+                birthday.Value = new DateTime(1990, 5, 20);
+                birthday.Checked = true;
                 Call(editor, "BtnSave_Click", null, EventArgs.Empty);
             });
             Thread user = WhenShown<NetNote>(note => Field<Button>(note, "BtnSure").PerformClick());
@@ -202,7 +203,8 @@ namespace FendaFen.Tests
                 Assert.Equal(DialogResult.OK, addrAddMan.EditBill(ref row));
             }
             Assert.Equal("", birthday);
-            Assert.Equal(new object[] { "王氏", "" }, new[] { Book(group).Rows[0]["ClientCompty"], Book(group).Rows[0]["ClientBirthday"] });
+            DataRow saved = Book(group).Rows[0];
+            Assert.Equal(new object[] { "王氏", "" }, new[] { saved["ClientCompty"], saved["ClientBirthday"] });
         }
 
         [Fact]
