@@ -1,6 +1,9 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
 using CommonLIB;
 using TELNERIO;
 using Xunit;
@@ -94,6 +97,33 @@ namespace FendaFen.Tests
             Assert.Equal(14, page.Rows.Count);
             Assert.Equal("name 16", page.Rows[0]["ClientName"]);
             Assert.Equal("name 3", page.Rows[13]["ClientName"]);
+        }
+
+        [DllImport("libc")]
+        static extern int readlink(string path, byte[] buffer, int size);
+
+        /// <summary>How many of this process's open file handles are on the given file (Linux /proc).</summary>
+        static int OpenHandles(string file)
+        {
+            byte[] buffer = new byte[4096];
+            return Directory.GetFiles("/proc/self/fd").Count(fd =>
+            {
+                int length = readlink(fd, buffer, buffer.Length);
+                return length > 0 && Encoding.UTF8.GetString(buffer, 0, length) == Path.GetFullPath(file);
+            });
+        }
+
+        [Fact]
+        public void A_query_or_statement_that_fails_leaves_no_connection_to_the_file_open()
+        {
+            string db = CommonFunctions.CurrentPath("\\ClientDB.mdb");
+            ClientDB.ExecuteSQL("delete from AddressGroup");
+            int before = OpenHandles(db);
+
+            Assert.ThrowsAny<Exception>(() => ClientDB.GetDataBySQL("select * from NoSuchTable"));
+            Assert.ThrowsAny<Exception>(() => ClientDB.ExecuteSQL("insert into NoSuchTable values(1)"));
+
+            Assert.Equal(before, OpenHandles(db));
         }
     }
 }

@@ -29,16 +29,22 @@ namespace TELNERIO
             {
                 return null;
             }
-            // Each call opens its own connection and closes it after Fill, so no connection is
-            // held between calls.
+            // Each call opens its own connection and closes it after Fill, also when Fill throws,
+            // so no connection is held between calls.
             OleDbConnection myConn = new OleDbConnection();
             myConn.ConnectionString = GetConns();
             myConn.Open();
-            OleDbDataAdapter myCommand = new OleDbDataAdapter(SQL, myConn);
-            DataSet dsMyData = new DataSet();
-            myCommand.Fill(dsMyData);
-            myConn.Close();
-            return dsMyData;
+            try
+            {
+                OleDbDataAdapter myCommand = new OleDbDataAdapter(SQL, myConn);
+                DataSet dsMyData = new DataSet();
+                myCommand.Fill(dsMyData);
+                return dsMyData;
+            }
+            finally
+            {
+                myConn.Close();
+            }
         }
 
         /// <summary>
@@ -57,12 +63,18 @@ namespace TELNERIO
             OleDbConnection myConn = new OleDbConnection();
             myConn.ConnectionString = GetConns();
             myConn.Open();
-            OleDbCommand myCommand = new OleDbCommand();
-            myCommand.Connection = myConn;
-            myCommand.CommandText = SQL;
-            myCommand.ExecuteNonQuery();
-            myConn.Close();
-            return true;
+            try
+            {
+                OleDbCommand myCommand = new OleDbCommand();
+                myCommand.Connection = myConn;
+                myCommand.CommandText = SQL;
+                myCommand.ExecuteNonQuery();
+                return true;
+            }
+            finally
+            {
+                myConn.Close();
+            }
         }
 
         /// <summary>

@@ -29,6 +29,7 @@ namespace TELNERIO
             // branch; any other enum value is read as the 2007 format.
             string strConn;
             string strExcel;
+            OleDbConnection conn = null;
             try
             {
                 // 2003（及早期版本）版 Excel 连接字符串及查询语句
@@ -52,7 +53,7 @@ namespace TELNERIO
 
                 // 声明数据适配器
 
-                OleDbConnection conn = new OleDbConnection(strConn);
+                conn = new OleDbConnection(strConn);
                 conn.Open();
                 OleDbDataAdapter adapter = null;
                 adapter = new OleDbDataAdapter(strExcel, conn);
@@ -68,7 +69,11 @@ namespace TELNERIO
             catch (Exception e)
             {
                 // Errors are shown to the user and turned into a null return, so callers get null
-                // both on failure and on an empty path.
+                // both on failure and on an empty path. A connection already opened is closed.
+                if (conn != null)
+                {
+                    conn.Close();
+                }
                 SMSMsgBox.ShowError("数据绑定Excel失败!失败原因：" + e.Message);
                 return null;
             }

@@ -306,8 +306,8 @@ namespace TELNERIO
                     // longer than 1000 ms.
                     if (serverTime.Subtract(oldtime).TotalMinutes > 30)
                     {
-                        // An exception from the server call ends this thread, and ServerTime stops
-                        // advancing.
+                        // Communication.ServerTime catches a failed call and returns the local time,
+                        // so nothing is thrown on this thread.
                         ServerTime = Communication.ServerTime();
                         oldtime = ServerTime;
                         Thread.Sleep(1000);
