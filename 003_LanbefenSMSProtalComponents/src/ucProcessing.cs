@@ -167,7 +167,7 @@ namespace Lanbefen.SMSProtal.Components
 			Visible = true;
 			BringToFront();
 			if(Parent != null){
-				// Centering uses the parent's outer size and runs only when a parent exists.
+				// Centering uses the parent's client area and runs only when a parent exists.
 				if(center){
 					ParentCenter(Parent);
 				}
@@ -189,8 +189,8 @@ namespace Lanbefen.SMSProtal.Components
 
 		private void ParentCenter(Control P)
 		{
-			Left = (P.Width - Width) / 2;
-			Top = (P.Height - Height) / 2;
+			Left = (P.ClientSize.Width - Width) / 2;
+			Top = (P.ClientSize.Height - Height) / 2;
 		}
 
 		/// <summary>
