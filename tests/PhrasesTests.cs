@@ -135,5 +135,15 @@ namespace FendaFen.Tests
             DataSet left = Communication.TY_SCJ(Demo, 1, 15, out pages);
             Assert.Equal(new[] { "您的快递已到，请到门卫处领取。", "生日快乐！愿你每天都开心。" }, Contents(left.Tables[0]));
         }
+        [Fact]
+        public void Phrase_editor_whose_group_list_is_emptied_takes_no_group()
+        {
+            using (EditCommForme form = new EditCommForme())
+            {
+                // What the group box raises when its items are cleared: the selection becomes none.
+                Call(form, "NoteGroup_SelectedIndexChanged", null, EventArgs.Empty);
+                Assert.Equal("", Field<string>(form, "Grid"));
+            }
+        }
     }
 }

@@ -42,7 +42,7 @@ namespace FendaFen.Tests
             return form;
         }
 
-        static void Schedule(SendMesg form, DateTime date, string hour, string minute)
+        static void Schedule(Form form, DateTime date, string hour, string minute)
         {
             Field<CheckBox>(form, "CheckTime").Checked = true;
             Field<DevExpress.XtraEditors.DateEdit>(form, "EdtDate").DateTime = date;
@@ -107,11 +107,13 @@ namespace FendaFen.Tests
                 Schedule(form, DateTime.Today.AddDays(-1), "10", "30");
                 Send(form);
                 Assert.Equal(new[] { "定时时间不能在服务器时间之前，否则短信将无法发送！" }, dialogs.Messages.ToArray());
+                Assert.Equal("周五聚餐", Field<Control>(form, "SmsContent").Text);
 
-                form = Filled("周五聚餐", "13744440021,13744440022");
+                // The user corrects only the date and sends again.
                 Schedule(form, DateTime.Today.AddDays(1), "10", "30");
                 Send(form);
                 Assert.Equal("定时短信提交完毕共:2条，成功2条，失败0条.", dialogs.Messages.Last());
+                Assert.Equal("", Field<Control>(form, "PhoneContent").Text);
             }
             DataTable timed = Timed(Tomorrow, "1374444002");
             Assert.Equal(2, timed.Rows.Count);
@@ -164,6 +166,35 @@ namespace FendaFen.Tests
 
                 Send(Filled("你好", phone));
                 Assert.Equal(3, dialogs.Messages.Count);
+            }
+        }
+        [Fact]
+        public void Send_dialog_refusing_a_past_time_keeps_the_text_and_the_numbers()
+        {
+            using (DialogAnswerer dialogs = new DialogAnswerer())
+            using (DiaSendFrome form = new DiaSendFrome())
+            {
+                form.SendSMSPhoneAndContent("13744440061", "周六爬山");
+                Schedule(form, DateTime.Today.AddDays(-1), "10", "30");
+                Call(form, "Btn_Send_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "定时时间不能在服务器时间之前，否则短信将无法发送！" }, dialogs.Messages.ToArray());
+                Assert.Equal("周六爬山", Field<Control>(form, "SmsContent").Text);
+                Assert.Equal("13744440061", Field<Control>(form, "PhoneContent").Text);
+            }
+        }
+
+        [Fact]
+        public void Message_file_that_is_not_there_is_reported_and_the_form_stays_open_with_it()
+        {
+            using (DialogAnswerer dialogs = new DialogAnswerer())
+            using (SendFileFrome form = new SendFileFrome())
+            {
+                form.Show();
+                Field<Control>(form, "edtSMSFile").Text = "/nonexistent/短信.txt";
+                Call(form, "btnSend_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "短信文件不存在！" }, dialogs.Messages.ToArray());
+                Assert.True(form.Visible);
+                Assert.Equal("/nonexistent/短信.txt", Field<Control>(form, "edtSMSFile").Text);
             }
         }
     }

@@ -124,6 +124,18 @@ namespace FendaFen.Tests
         }
 
         [Fact]
+        public void Personal_info_of_an_account_the_server_has_no_row_for_shows_no_report_and_no_balance()
+        {
+            SystemParams.Instance.MainPhone = "13900000009";
+            using (Form host = new Form())
+            {
+                SystemFrome page = Info(host);
+                Assert.Equal("你的点数余额为:0.00元", Field<Control>(page, "Countabel").Text);
+                Assert.True(Field<RadioButton>(page, "GrFLabel").Checked);
+            }
+        }
+
+        [Fact]
         public void General_settings_saved_are_those_Login_reads_at_the_next_start()
         {
             string before = File.Exists(CommonFunctions.CurrentPath("DeviceParams.xml")) ? File.ReadAllText(CommonFunctions.CurrentPath("DeviceParams.xml")) : null;

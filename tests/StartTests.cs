@@ -65,6 +65,21 @@ namespace FendaFen.Tests
             Assert.Equal("13800138000", TELNERIO.SystemParams.Instance.MainPhone);
         }
 
+        [Fact]
+        public void Start_goes_on_to_the_login_when_the_update_site_cannot_be_read()
+        {
+            FreshStart();
+            XmlDocument device = LoadXml(CommonFunctions.CurrentPath("DeviceParams.xml"));
+            device.SelectSingleNode("DeviceParams/UpdateSite").Attributes["Url"].Value = "/nonexistent-site/";
+            device.Save(CommonFunctions.CurrentPath("DeviceParams.xml"));
+            bool shown = false;
+            WhenShown<Login>(login => { shown = true; login.DialogResult = DialogResult.Cancel; });
+
+            Call(typeof(Login).Assembly.GetType("FendaFen.Program"), "Main");
+
+            Assert.True(shown);
+        }
+
         static string Site(params string[] files)
         {
             string site = Path.Combine(Path.GetTempPath(), "site-" + Guid.NewGuid().ToString("N")) + "/";

@@ -110,9 +110,9 @@ namespace FendaFen
             DtAmeActual.Columns.Add(DtGrpName);
             DtAmeActual.Columns.Add(DtTy);
 
-            // This assumes DsWeb has at least one table. The group name is taken from column 2 and
-            // Ty from column 5, which is the added column.
-            for (int i = 0; i < DsWeb.Tables[0].Rows.Count; i++)
+            // Web rows are read only when DsWeb has a table. The group name is taken from column 2
+            // and Ty from column 5, which is the added column.
+            for (int i = 0; DsWeb != null && DsWeb.Tables.Count != 0 && i < DsWeb.Tables[0].Rows.Count; i++)
             {
                 // Rows whose group name matches this literal are left out of the list.
                 if (DsWeb.Tables[0].Rows[i][2].ToString().Trim() == "企业888888系统精彩惯用短消息")
@@ -148,10 +148,10 @@ namespace FendaFen
                 DataSet DsWeb = Communication.CommSen(Grid);
                 if (DsWeb != null && DsWeb.Tables.Count != 0)
                 {
-                    // When the web group has no templates, the template grid keeps whatever it
-                    // showed before.
+                    // When the web group has no templates, the template grid is emptied.
                     if (DsWeb.Tables[0].Rows.Count == 0)
                     {
+                        DcDs.DataSource = null;
                         return;
                     }
                     DsWeb.Tables[0].TableName = "Dcdata";
@@ -441,9 +441,8 @@ namespace FendaFen
                 foreach (DataRowView vRow in vData)
                 {
                     string strPhone = vRow["ClientPhone"].ToString();
-                    // A contact is skipped when its phone already appears anywhere in the box as a
-                    // substring.
-                    if (PhoneContent.Text.IndexOf(strPhone) == -1)
+                    // A contact is skipped when its phone is already one of the numbers in the box.
+                    if (Array.IndexOf(PhoneContent.Text.Split(' ', ',', ';', '\t'), strPhone) == -1)
                     {
                         strPhoneFilter = strPhoneFilter + vRow["ClientPhone"].ToString() + ",";
                     }
@@ -487,7 +486,10 @@ namespace FendaFen
                 Communication.Sel_KeysWord(ToDBC(GetContent().Trim()), out Strkey);
                 if (Strkey == "")
                 {
-                    SendMsg();
+                    if (!SendMsg())
+                    {
+                        return;
+                    }
                 }
                 else
                 {
@@ -500,15 +502,15 @@ namespace FendaFen
                 SMSMsgBox.ShowMessage("发送内容不能为空!");
                 return;
             }
-            // The form is cleared only after SendMsg returns, even if the send stopped early on a
-            // limit or error, and never when the keyword check fails.
+            // The form is cleared only after a send that went through, never when the send stopped
+            // early on a limit or error or when the keyword check fails.
             SendClear();
         }
 
         /// <summary>
         /// 发送短信
         /// </summary>
-        private void SendMsg()
+        private bool SendMsg()
         {
             string strContent = ToDBC(GetContent());
             string DstNo = PhoneContent.Text;
@@ -533,7 +535,7 @@ namespace FendaFen
                     if (No.Length <= 20 && No != "" && System.Text.RegularExpressions.Regex.IsMatch(No.Trim(), "^[0-9]*$"))
                     {
                         // 重复号码过多时速度会很慢！！所以限制重复号码在1000条之内进行检查
-                        if (Cont <= 1000 && s1.IndexOf(No) != -1)
+                        if (Cont <= 1000 && ("," + s1).IndexOf("," + No + ",") != -1)
                         {
                             s3 = s3 + No + ",";
                             KeyCont++;
@@ -580,13 +582,13 @@ namespace FendaFen
                 if (CommonFunctions.ToDouble(CompStruct.today_flow) + Cont > CommonFunctions.ToDouble(CompStruct.day_flow_limit))
                 {
                     SMSMsgBox.ShowError(string.Format("当天流量：{0}，当前发送{1}，超出最大日流量：{2}，发送失败！", CompStruct.today_flow, Cont, CompStruct.day_flow_limit));
-                    return;
+                    return false;
                 }
 
                 if (CommonFunctions.ToDouble(CompStruct.month_flow) + Cont > CommonFunctions.ToDouble(CompStruct.month_flow_limit))
                 {
                     SMSMsgBox.ShowError(string.Format("当月流量：{0}，当前发送{1}，超出最大月流量：{2}，发送失败！", CompStruct.month_flow, Cont, CompStruct.month_flow_limit));
-                    return;
+                    return false;
                 }
 
                 // The waiting form is opened with Cont as its total, so progress below is reported
@@ -608,7 +610,7 @@ namespace FendaFen
                         {
                             SMSMsgBox.Show("定时时间不能在服务器时间之前，否则短信将无法发送！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                             edtHour.Focus();
-                            return;
+                            return false;
                         }
 
                         for (int i = 0; i < PhoneNoList.Count; i++)
@@ -641,7 +643,7 @@ namespace FendaFen
                                 // Any exception stops the remaining batches. Batches already
                                 // submitted stay sent, and no summary is shown.
                                 SMSMsgBox.ShowMessage(ex.ToString());
-                                return;
+                                return false;
                             }
                             WaitingForm.ShowWaitingForm("正在提交定时短消息！请稍后...", Cg + Sb, Cont);
                         }
@@ -684,7 +686,7 @@ namespace FendaFen
                             catch (Exception ex)
                             {
                                 SMSMsgBox.ShowMessage(ex.ToString());
-                                return;
+                                return false;
                             }
                             WaitingForm.ShowWaitingForm("正在提交短消息,请稍后..", Cg + Sb, Cont);
                         }
@@ -705,7 +707,7 @@ namespace FendaFen
                     WaitingForm.CloseWaitingForm();
 
                     SMSMsgBox.ShowWarning("没有合法的号码需要发送！");
-                    return;
+                    return false;
                 }
                 // When exactly one number was accepted, the user is offered to add it to the
                 // address book, but only if CheckPhone finds no existing entry for it.
@@ -719,6 +721,7 @@ namespace FendaFen
 
                     }
                 }
+                return true;
             }
             finally
             {

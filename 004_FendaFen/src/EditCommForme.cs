@@ -325,6 +325,11 @@ namespace FendaFen
 			int SelectedIndex=NoteGroup.SelectedIndex;
 			if (SelectedIndex == -1)
 			{
+				// An emptied list has no group to take.
+				if (NoteGroup.Properties.Items.Count == 0)
+				{
+					return;
+				}
 				SelectedIndex = 0;
 			}
 			Grid = NoteGroup.Properties.Items[SelectedIndex].Value.ToString();

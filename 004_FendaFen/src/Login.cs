@@ -237,9 +237,10 @@ namespace FendaFen
                 this.DialogResult = DialogResult.OK; //登录成功
 
             }
-            catch
+            catch (Exception ex)
             {
                 WaitingForm.CloseWaitingForm();
+                SMSMsgBox.ShowError(ex.Message);
             }
         }
  
@@ -263,20 +264,21 @@ namespace FendaFen
                     {
                         DelLoginPhone();
                         WaitingForm.ShowWaitingForm("正在尝试连接服务器...", 1, true, false, 5);
-                        Thread thread = new Thread(new ThreadStart(LoginFunc));
-                        thread.IsBackground = true;
-                        thread.Start();
+                        LoginFunc();
                     }
                 }
                 else
                 {
+                    // LoginFunc runs on this UI thread, which owns the controls it reads and the
+                    // DialogResult it sets; the waiting form keeps its own thread.
                     WaitingForm.ShowWaitingForm("正在尝试连接服务器...", 1, true, false, 5);
-                    Thread thread = new Thread(new ThreadStart(LoginFunc));
-                    thread.IsBackground = true;
-                    thread.Start();
+                    LoginFunc();
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                SMSMsgBox.ShowError(ex.Message);
+            }
         }
  
         //注册
@@ -368,7 +370,10 @@ namespace FendaFen
                     LoginRememberCard.Checked = false;
                 }
             }
-            LoginRememberCard.Checked = true;
+            else
+            {
+                LoginRememberCard.Checked = true;
+            }
         }
 
         /// <summary>

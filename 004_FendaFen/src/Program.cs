@@ -22,13 +22,12 @@ namespace FendaFen
             try
             {
                 returncode = appupdater.CheckForUpdateFiles();
-                // A result of -1 only writes a log entry. No login or main window follows, so the
-                // program ends after the splash.
+                // A result of -1 writes a log entry and goes on to the login as with no update.
                 if (returncode == -1)
                 {
                     CommonLIB.CommonFunctions.WriteLog("Error.Log", "无法获取更新配置文件，程序无法自动更新。");
                 }
-                else if (returncode == 0)
+                if (returncode == 0 || returncode == -1)
                 {
                     Localization.InitLocalization();
                     Login fLogin = new Login();

@@ -46,13 +46,14 @@ namespace FendaFen
                     MessageBox.Show("无法启动Excel,可能您的电脑未安装Excel");
                     return;
                 }
-                // The file filter depends on the installed Excel version string. Any version other
-                // than "11.0" or "12.0" offers text files only.
+                // The file filter depends on the installed Excel version string: "11.0" offers .xls,
+                // "12.0" (2007) and later offer .xlsx, and any other version text files only. Excel
+                // is quit once its version is read.
                 if (excel.Version == "11.0")
                 {
                     f.Filter = "Excel2003|*.xls|Txt Files (*.txt)|*.txt";
                 }
-                else if (excel.Version == "12.0")
+                else if (CommonFunctions.ToDouble(excel.Version) >= 12)
                 {
                     f.Filter = "Excel2007|*.xlsx|Txt Files (*.txt)|*.txt";
                 }
@@ -60,6 +61,7 @@ namespace FendaFen
                 {
                     f.Filter = "Txt Files (*.txt)|*.txt";
                 }
+                excel.Quit();
                 if (f.ShowDialog() == DialogResult.OK)
                 {
                     edtSMSFile.Text = f.FileName.ToString();
@@ -126,6 +128,8 @@ namespace FendaFen
         {
             //短信文件中的短信。
             List<PhoneContent> lstPhone = new List<PhoneContent>();
+            // Set once the messages are submitted; after a warning the form stays open with its file.
+            bool submitted = false;
             try
             {
                 WaitingForm.ShowWaitingForm("正在解析短信文件，请稍后...");
@@ -150,16 +154,15 @@ namespace FendaFen
                         foreach (DataRow dr in ds.Tables[0].Rows)
                         {
                             j++;
-                            string PhoneNo = dr[0].ToString();
+                            string PhoneNo = dr[0].ToString().Trim();
                             string content = dr[1].ToString();
                             // Rows with blank content are skipped without advancing the progress
                             // display, so j may jump between updates.
                             if (content.Trim() != string.Empty)
                             {
-                                // A number is accepted only if it is non-empty, at most 20
-                                // characters before trimming, and made of digits only after
-                                // trimming. Rows failing this are dropped silently and are not
-                                // reported.
+                                // A number is accepted only if, trimmed, it is non-empty, at most
+                                // 20 characters and made of digits only. Rows failing this are
+                                // dropped silently and are not reported.
                                 if (PhoneNo.Length <= 20 && PhoneNo != "" && Regex.IsMatch(PhoneNo.Trim(), @"^[0-9]*$"))
                                 {
                                     PhoneContent pho = new PhoneContent();
@@ -189,7 +192,7 @@ namespace FendaFen
                         foreach (DataRow dr in ds.Tables[0].Rows)
                         {
                             j++;
-                            string PhoneNo = dr[0].ToString();
+                            string PhoneNo = dr[0].ToString().Trim();
                             string content = dr[1].ToString();
                             if (content.Trim() != string.Empty)
                             {
@@ -286,7 +289,7 @@ namespace FendaFen
                 {
                     checkedCount++;
                     Lanbefen.SMSProtal.Communication.Communication.Sel_KeysWord(lstPhone[j].Content, out wd);
-                    WaitingForm.ShowWaitingForm("正在检测短信文件关键字,已完成" + checkedCount + "条/共" + SMSCount + "条,请稍后...", checkedCount, SMSCount);
+                    WaitingForm.ShowWaitingForm("正在检测短信文件关键字,已完成" + checkedCount + "条/共" + lstPhone.Count + "条,请稍后...", checkedCount, lstPhone.Count);
                     if (wd != "")
                     {
                         InvalidSMS += "号码为:" + lstPhone[j].PhoneNo + " 关键字为:\"" + wd + "\"\r\n";
@@ -373,14 +376,18 @@ namespace FendaFen
                     }
                     SMSMsgBox.ShowMessage("短信提交完毕！共发送" + (Success + Failure).ToString() + "条，成功" + Success.ToString() + "条，失败" + Failure.ToString() + "条。");
                 }
+                submitted = true;
             }
             finally
             {
-                // This runs on every exit, including the early returns after warnings, so the form
-                // always closes once Send is pressed.
+                // This runs on every exit, including the early returns after warnings; the form
+                // closes only once the messages were submitted.
                 WaitingForm.CloseWaitingForm();
-                this.Close();
-                edtSMSFile.Text = "";
+                if (submitted)
+                {
+                    this.Close();
+                    edtSMSFile.Text = "";
+                }
             }
         }
     }

@@ -68,7 +68,7 @@ namespace FendaFen
             Gnew.Columns.Add(ID);
             Gnew.Columns.Add(GROUPNAME);
             Gnew.Columns.Add(Ty);
-            for (int k = 0; k < dataSet.Tables[0].Rows.Count; k++)//群组模板数据
+            for (int k = 0; dataSet != null && dataSet.Tables.Count != 0 && k < dataSet.Tables[0].Rows.Count; k++)//群组模板数据
             {
                 // This one server group name is always left out of the template list.
                 if (dataSet.Tables[0].Rows[k][2].ToString().Trim() == "企业888888系统精彩惯用短消息")
@@ -101,8 +101,7 @@ namespace FendaFen
         //通过群组号码 绑定短信数据
         private void NetSen(int Grid,int Ty)
         {
-            // For Ty 1, an empty server result leaves the previous template list on screen instead
-            // of clearing it.
+            // For Ty 1, an empty server result empties the template list.
             if (Ty == 1)
             {
                 DataSet da = Communication.CommSen(Grid);
@@ -110,6 +109,7 @@ namespace FendaFen
                 {
                     if (da.Tables[0].Rows.Count == 0)
                     {
+                        DcDs.DataSource = null;
                         return;
                     }
                     da.Tables[0].TableName = "Dcdata";
@@ -333,9 +333,9 @@ namespace FendaFen
             {
                 foreach (DataRowView item in dvAddrBook)
                 {
-                    // Numbers already in the box are skipped, matched as substrings of the whole
-                    // text.
-                    if(PhoneContent.Text.IndexOf(item["ClientPhone"].ToString())==-1)
+                    // Numbers already in the box are skipped, matched against each number the box
+                    // holds.
+                    if(Array.IndexOf(PhoneContent.Text.Split(' ', ',', ';', '\t'), item["ClientPhone"].ToString())==-1)
                     temp += item["ClientPhone"].ToString() + ",";
                 }                
 
@@ -387,7 +387,10 @@ namespace FendaFen
                 Communication.Sel_KeysWord(ToDBC(GetContent().Trim()), out words);
             if (words == "")
             {
-                    SendMsg();
+                    if (!SendMsg())
+                    {
+                        return;
+                    }
             }
             else	//对照字典表后,不是空的,那么就说明有关键字在表里，让他返回包含的字符串
             {
@@ -400,12 +403,12 @@ namespace FendaFen
                 SMSMsgBox.ShowMessage("发送内容不能为空!");
                 return;
             }
-            // The form is cleared once SendMsg returns, including when it stopped early for a
-            // quota, a past schedule time or no valid numbers.
+            // The form is cleared once a send went through, not when it stopped early for a quota,
+            // a past schedule time, no valid numbers or an error.
             SendClear();
         }
         //短信发送
-        private void SendMsg()
+        private bool SendMsg()
         {
 
             string content = ToDBC(GetContent());
@@ -425,10 +428,9 @@ namespace FendaFen
                     if (phone.Length <= 20 && phone != "" && Regex.IsMatch(phone.Trim(), "^[0-9]*$"))
                     {
                         // Numbers are de-duplicated only while phoneCount is at most 1000. Past
-                        // that, every valid number is accepted without the lookup. The lookup is a
-                        // substring search in fiterPhones, so a number contained inside an
-                        // earlier, longer one also counts as a duplicate.
-                        if (phoneCount > 1000 || fiterPhones.IndexOf(phone) == -1)
+                        // that, every valid number is accepted without the lookup. The lookup
+                        // matches whole entries of the comma-separated fiterPhones.
+                        if (phoneCount > 1000 || ("," + fiterPhones).IndexOf("," + phone + ",") == -1)
                         {
                             // This splits the numbers into batches of 200. The check runs before
                             // the increment, so the 201st accepted number first flushes the 200
@@ -477,10 +479,10 @@ namespace FendaFen
                         {
                             foreach (DataRow dr in ds.Tables[0].Rows)
                             {
-                                string phone = dr[0].ToString();
+                                string phone = dr[0].ToString().Trim();
                                 if (phone.Length <= 20 && phone != "" && Regex.IsMatch(phone.Trim(), "^[0-9]*$"))
                                 {
-                                    if (phoneCount > 1000 || fiterPhones.IndexOf(phone) == -1)
+                                    if (phoneCount > 1000 || ("," + fiterPhones).IndexOf("," + phone + ",") == -1)
                                     {
                                         if (phoneCount % 200 == 0 && temp != "")
                                         {
@@ -514,10 +516,10 @@ namespace FendaFen
                         {
                             foreach (DataRow dr in ds.Tables[0].Rows)
                             {
-                                string phone = dr[0].ToString();
+                                string phone = dr[0].ToString().Trim();
                                 if (phone.Length <= 20 && phone != "" && Regex.IsMatch(phone.Trim(), "^[0-9]*$"))
                                 {
-                                    if (phoneCount > 1000 || fiterPhones.IndexOf(phone) == -1)
+                                    if (phoneCount > 1000 || ("," + fiterPhones).IndexOf("," + phone + ",") == -1)
                                     {
                                         if (phoneCount % 200 == 0 && temp != "")
                                         {
@@ -558,7 +560,7 @@ namespace FendaFen
                                 phoneStr = sr.ReadLine().Trim();
                                 if (phoneStr.Length <= 20 && phoneStr != "" && Regex.IsMatch(phoneStr.Trim(), "^[0-9]*$"))
                                 {
-                                    if (phoneCount > 1000 || fiterPhones.IndexOf(phoneStr) == -1)
+                                    if (phoneCount > 1000 || ("," + fiterPhones).IndexOf("," + phoneStr + ",") == -1)
                                     {
                                         if (phoneCount % 200 == 0 && temp != "")
                                         {
@@ -609,7 +611,7 @@ namespace FendaFen
                 if (CommonFunctions.ToDouble(comInfo.today_flow) + phoneCount > CommonFunctions.ToDouble(comInfo.day_flow_limit))
                 {
                     SMSMsgBox.ShowError(String.Format("当天流量：{0}，当前发送{1}，超出最大日流量：{2}，发送失败！", comInfo.today_flow, phoneCount, comInfo.day_flow_limit));
-                    return;
+                    return false;
                 }
 
                 // The month quota uses the same rule as the day quota. Both checks run before any
@@ -617,7 +619,7 @@ namespace FendaFen
                 if (CommonFunctions.ToDouble(comInfo.month_flow) + phoneCount > CommonFunctions.ToDouble(comInfo.month_flow_limit))
                 {
                     SMSMsgBox.ShowError(String.Format("当月流量：{0}，当前发送{1}，超出最大月流量：{2}，发送失败！", comInfo.month_flow, phoneCount, comInfo.month_flow_limit));
-                    return;
+                    return false;
                 }
 
                 WaitingForm.ShowWaitingForm("正在提交短消息！", 0, true, true, phoneCount);
@@ -638,7 +640,7 @@ namespace FendaFen
                             {
                                 SMSMsgBox.Show("定时时间不能在服务器时间之前，否则短信将无法发送！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                 edtHour.Focus();
-                                return;
+                                return false;
                             }
 
                             for (int i = 0; i < PhoneNoList.Count; i++)
@@ -670,7 +672,7 @@ namespace FendaFen
                                     // already been submitted and are not included in a final
                                     // report.
                                     SMSMsgBox.ShowMessage(ex.ToString());
-                                    return;
+                                    return false;
                                 }
                                 WaitingForm.ShowWaitingForm("正在提交定时短信，已完成" + (successNum + failNum) + "条/共" + phoneCount + "条,请稍后...", (successNum + failNum), phoneCount);
                             }
@@ -705,7 +707,7 @@ namespace FendaFen
                                 catch (Exception ex)
                                 {
                                     SMSMsgBox.ShowMessage(ex.ToString());
-                                    return;
+                                    return false;
                                 }
                                 WaitingForm.ShowWaitingForm("正在提交短信，已完成" + (successNum + failNum) + "条/共" + phoneCount + "条,请稍后...", (successNum + failNum), phoneCount);
                             }
@@ -724,7 +726,7 @@ namespace FendaFen
                     {
                         WaitingForm.CloseWaitingForm();
                         SMSMsgBox.ShowWarning("没有合法的号码需要发送！");
-                        return;
+                        return false;
                     }
                     // Only a single-recipient send offers to save the number. CheckPhone returns
                     // true when the number is not yet in this user's address book.
@@ -736,7 +738,7 @@ namespace FendaFen
                             AddSmsProFrome.NewBill(phonearray[0].ToString());
                         }
                     }
-                
+                return true;
             }
             finally
             {
@@ -825,9 +827,9 @@ namespace FendaFen
             OpenFileDialog ofd = new OpenFileDialog();
             try
             {
-                // Excel is started only to read its version, which decides the file filter.
-                // Version 11.0 allows .xls, 12.0 allows .xlsx, and any other version allows only
-                // .txt.
+                // Excel is started only to read its version, which decides the file filter, and
+                // is quit after. Version 11.0 allows .xls, 12.0 (2007) and later allow .xlsx, and
+                // any other version allows only .txt.
                 excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
                 if (excel == null)
                 {
@@ -840,7 +842,7 @@ namespace FendaFen
                 {
                     ofd.Filter = "Excel2003|*.xls|Txt Files (*.txt)|*.txt";
                 }
-                else if (excel.Version == "12.0")
+                else if (CommonFunctions.ToDouble(excel.Version) >= 12)
                 {
                     ofd.Filter = "Excel2007|*.xlsx|Txt Files (*.txt)|*.txt";
                 }
@@ -848,6 +850,7 @@ namespace FendaFen
                 {
                     ofd.Filter = "Txt Files (*.txt)|*.txt";
                 }
+                excel.Quit();
 
                 if (ofd.ShowDialog() == DialogResult.OK)
                 {

@@ -89,7 +89,7 @@ namespace FendaFen
             // When no data comes back, the "do not send report" option is selected. A first-column
             // value of "1" selects the daily report option.
             System.Data.DataSet Ds = Communication.ViewCheck(SystemParams.Instance.MainPhone);
-            if (Ds == null)
+            if (Ds == null || Ds.Tables.Count == 0 || Ds.Tables[0].Rows.Count == 0)
             {
                 GrFLabel.Checked = true;
                 return;
@@ -147,13 +147,15 @@ namespace FendaFen
         {
             string ExePath = Application.ExecutablePath;
             RegistryKey rk = Registry.LocalMachine;
-            RegistryKey rk2 = rk.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
+            RegistryKey rk2 = null;
             XmlDocument doc = new XmlDocument();
             doc.Load(CommonFunctions.CurrentPath("DeviceParams.xml"));
             XmlNode root = doc.DocumentElement;
             XmlNode nodeModel = root.SelectSingleNode("ShowMain/StartRun");
             try
             {
+                // Without the rights to the Run key this throws, and the catch turns start-up off.
+                rk2 = rk.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
                 if (CheckStart.Checked)
                 {
                     rk2.SetValue("FendaFen", ExePath);
@@ -175,6 +177,13 @@ namespace FendaFen
                 nodeModel.InnerText = "false";
                 doc.Save(CommonFunctions.CurrentPath("DeviceParams.xml"));
                 TELNERIO.SystemParams.Instance.StartRun = false;
+            }
+            finally
+            {
+                if (rk2 != null)
+                {
+                    rk2.Close();
+                }
             }
         }
         /// <summary>
@@ -362,9 +371,18 @@ namespace FendaFen
                 Pic.Width = image.Width;
                 Pic.Height = image.Height;
 
+                Image old = Pic.BackgroundImage;
                 Pic.BackgroundImage = image;
+                if (old != null)
+                {
+                    old.Dispose();
+                }
             }
             catch { }
+            finally
+            {
+                g.Dispose();
+            }
         }
 
 
@@ -442,6 +460,12 @@ namespace FendaFen
         void UserInfo()
         {
             DataSet dsResult = Communication.UserInformaintion(SystemParams.Instance.MainPhone.ToString());
+            // A null result, no tables or no rows leaves the traffic labels as they are.
+            if (dsResult == null || dsResult.Tables.Count == 0 || dsResult.Tables[0].Rows.Count == 0)
+            {
+                UserCreDit();
+                return;
+            }
             CurrentFlowLbael.Text = "当前日流量:" + dsResult.Tables[0].Rows[0][9].ToString() + " 条。";
             CurrentMaxFlowLbael.Text = "最大日流量:" + dsResult.Tables[0].Rows[0][11].ToString() + " 条。";
             CurrentManFlowLbael.Text = "当前月流量:" + dsResult.Tables[0].Rows[0][10].ToString() + " 条。";

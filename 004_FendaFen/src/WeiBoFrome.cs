@@ -20,8 +20,7 @@ namespace FendaFen
 
         /// <summary>
         /// Reads the bound account from DeviceParams.xml, sets IsBound and the bind button image to
-        /// match, then starts browsing. With no file it returns early and the browser never
-        /// navigates.
+        /// match, then starts browsing. With no file it only starts browsing.
         /// </summary>
         private void SelLgin()
         {
@@ -31,6 +30,7 @@ namespace FendaFen
             string reg_path = CommonFunctions.GetAbsFileName("DeviceParams.xml");
             if (!File.Exists(reg_path))
             {
+                Bro();
                 return;
             }
             xxDoc.Load(reg_path);
@@ -157,7 +157,10 @@ namespace FendaFen
                     DiaSendFrome.SendSMSByContent("");
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                SMSMsgBox.ShowError(ex.Message);
+            }
         }
 
         private void UnBind_Click(object sender, EventArgs e)
@@ -181,6 +184,8 @@ namespace FendaFen
             xxDoc.Save(reg_path);
             this.BtnBind.BackgroundImage = FendaFen.Properties.Resources.bind;
             IsBound = false;
+            WeiBoLogin = "";
+            WeiBoPwd = "";
             SMSMsgBox.ShowMessage("解除成功。");
         }
         private void pictureBox5_Click(object sender, EventArgs e)

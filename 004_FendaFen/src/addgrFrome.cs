@@ -207,7 +207,7 @@ namespace FendaFen
         //新建组
         private void NewData()
         { 
-            if(Gname.Text=="")
+            if(Gname.Text.Trim()=="")
             {
                 CommonLIB.SMSMsgBox.ShowMessage("群组名称不能为空！");
                 Gname.Focus();
@@ -315,10 +315,10 @@ namespace FendaFen
         private void BtnAdd_Click(object sender, EventArgs e)
         {
             // Add mode checks for an empty name inside NewData; edit mode checks here because
-            // EditData does not. Only "" is rejected, so a name of only spaces passes.
+            // EditData does not. A name of only spaces counts as empty.
             if (BtnAdd.Text == "修改群组")
             {
-                if (Gname.Text == "")
+                if (Gname.Text.Trim() == "")
                 {
                     CommonLIB.SMSMsgBox.ShowMessage("群组名称不能为空！");
                     Gname.Focus();
@@ -338,7 +338,7 @@ namespace FendaFen
             {
                 if (BtnAdd.Text == "修改群组")
                 {
-                    if (Gname.Text == "")
+                    if (Gname.Text.Trim() == "")
                     {
                         CommonLIB.SMSMsgBox.ShowMessage("群组名称不能为空！");
                         Gname.Focus();
