@@ -10,7 +10,6 @@ using System.IO;
 using Lanbefen.SMSProtal.Communication;
 using CommonLIB;
 using System.Runtime.InteropServices;
-using System.Threading;
 using System.Drawing.Drawing2D; 
 namespace FendaFen
 {
