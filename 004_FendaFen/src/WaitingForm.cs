@@ -1,15 +1,13 @@
-using System.Threading;
 using System.Windows.Forms;
 using Lanbefen.SMSProtal.Components;
 
 namespace FendaFen
 {
     /// <summary>
-    /// 等待窗口：在自己的界面线程上显示 ucProcessing，工作线程也可以调用
+    /// 等待窗口：在调用它的界面线程上显示 ucProcessing（Mono 上第二个界面线程会使 X 连接崩溃）
     /// </summary>
     public class WaitingForm : Form
     {
-        private static readonly object sync = new object();
         private static WaitingForm current;
         private readonly ucProcessing process = new ucProcessing();
 
@@ -35,25 +33,14 @@ namespace FendaFen
 
         public static void ShowWaitingForm(string content, int process, bool showProcess, bool showCancel, int maxValue)
         {
-            lock (sync)
+            if (current == null)
             {
-                if (current == null)
-                {
-                    ManualResetEvent shown = new ManualResetEvent(false);
-                    Thread thread = new Thread(delegate()
-                    {
-                        current = new WaitingForm();
-                        current.Shown += delegate { shown.Set(); };
-                        Application.Run(current);
-                    });
-                    thread.SetApartmentState(ApartmentState.STA);
-                    thread.IsBackground = true;
-                    thread.Start();
-                    shown.WaitOne();
-                }
-                WaitingForm form = current;
-                form.Invoke((MethodInvoker)delegate { form.process.ShowProcess(content, process, showProcess, showCancel, maxValue, true); });
+                current = new WaitingForm();
+                current.Show();
             }
+            current.process.ShowProcess(content, process, showProcess, showCancel, maxValue, true);
+            // The caller goes on working on this thread, so the form is painted now.
+            current.Update();
         }
 
         /// <summary>
@@ -61,16 +48,13 @@ namespace FendaFen
         /// </summary>
         public static void CloseWaitingForm()
         {
-            lock (sync)
+            if (current == null)
             {
-                if (current == null)
-                {
-                    return;
-                }
-                WaitingForm form = current;
-                current = null;
-                form.BeginInvoke((MethodInvoker)form.Close);
+                return;
             }
+            WaitingForm form = current;
+            current = null;
+            form.Close();
         }
     }
 }
