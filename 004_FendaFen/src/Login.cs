@@ -269,7 +269,7 @@ namespace FendaFen
                 else
                 {
                     // LoginFunc runs on this UI thread, which owns the controls it reads and the
-                    // DialogResult it sets; the waiting form keeps its own thread.
+                    // DialogResult it sets, and the waiting form shows on it too.
                     WaitingForm.ShowWaitingForm("正在尝试连接服务器...", 1, true, false, 5);
                     LoginFunc();
                 }
