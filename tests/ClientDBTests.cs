@@ -18,11 +18,11 @@ namespace FendaFen.Tests
         public ClientDBTests()
         {
             File.Delete(CommonFunctions.CurrentPath("\\ClientDB.mdb"));
-            // The schema ships beside the program; fetch it from a 001_TELNERIO folder above if the build did not.
+            // The schema ships beside the program; fetch it from a TELNERIO folder above if the build did not.
             string schema = CommonFunctions.CurrentPath("ClientDB.sql");
             for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); !File.Exists(schema) && dir != null; dir = dir.Parent)
             {
-                string source = Path.Combine(dir.FullName, "001_TELNERIO", "ClientDB.sql");
+                string source = Path.Combine(dir.FullName, "TELNERIO", "ClientDB.sql");
                 if (File.Exists(source))
                 {
                     File.Copy(source, schema);

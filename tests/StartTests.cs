@@ -115,7 +115,7 @@ namespace FendaFen.Tests
             File.WriteAllText(program + "Readme.txt", "old");
             File.WriteAllText(site + "Readme.txt", "new");
             File.WriteAllText(program + "DeviceParams.xml", "<DeviceParams><UpdateSite Url=\"" + site + "\" /></DeviceParams>");
-            File.Copy(Path.Combine(Repo, "001_TELNERIO/AutoUpdate/bin/Debug/net48/AutoUpdate.exe"), program + "AutoUpdate.exe");
+            File.Copy(Path.Combine(Repo, "AutoUpdate/bin/Debug/net48/AutoUpdate.exe"), program + "AutoUpdate.exe");
 
             Process update = Process.Start(new ProcessStartInfo("mono", "AutoUpdate.exe") { WorkingDirectory = program, UseShellExecute = false });
             Assert.True(update.WaitForExit(60000));
