@@ -140,7 +140,7 @@ namespace FendaFen.Tests
         {
             string before = File.Exists(CommonFunctions.CurrentPath("DeviceParams.xml")) ? File.ReadAllText(CommonFunctions.CurrentPath("DeviceParams.xml")) : null;
             XmlDocument shipped = new XmlDocument();
-            shipped.Load(Path.Combine(Repo, "004_FendaFen/DeviceParams.xml"));
+            shipped.Load(Path.Combine(Repo, "FendaFen/DeviceParams.xml"));
             shipped.SelectSingleNode("DeviceParams/TCPServer").Attributes["Port"].Value = server.Port.ToString();
             shipped.Save(CommonFunctions.CurrentPath("DeviceParams.xml"));
             try

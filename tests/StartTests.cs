@@ -26,7 +26,7 @@ namespace FendaFen.Tests
         void FreshStart()
         {
             XmlDocument doc = new XmlDocument();
-            doc.Load(Path.Combine(Repo, "004_FendaFen/DeviceParams.xml"));
+            doc.Load(Path.Combine(Repo, "FendaFen/DeviceParams.xml"));
             doc.SelectSingleNode("DeviceParams/TCPServer").Attributes["Port"].Value = server.Port.ToString();
             doc.Save(CommonFunctions.CurrentPath("DeviceParams.xml"));
             File.Delete(CommonFunctions.CurrentPath("Option.xml"));
@@ -96,7 +96,7 @@ namespace FendaFen.Tests
         [Fact]
         public void Update_check_counts_the_changed_files_of_the_site()
         {
-            File.Copy(Path.Combine(Repo, "004_FendaFen/UpdateList.xml"), CommonFunctions.CurrentPath(AppUpdater.ListName), true);
+            File.Copy(Path.Combine(Repo, "FendaFen/UpdateList.xml"), CommonFunctions.CurrentPath(AppUpdater.ListName), true);
             AppUpdater updater = new AppUpdater();
             updater.SiteUrl = Site("FendaFen.exe", "1.0.0", "AutoUpdate.exe", "1.0.0");
             Assert.Equal(0, updater.CheckForUpdateFiles());
