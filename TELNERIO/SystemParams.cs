@@ -283,8 +283,7 @@ namespace TELNERIO
         /// <returns>发送模式：0单条发送；1群发</returns>
         private int GetSendMode()
         {
-            int ret = 1;
-            return ret;
+            return 1;
         }
         #endregion
         #region 实例
