@@ -4,7 +4,7 @@ using System.Data.OleDb;
 namespace TELNERIO
 {
     /// <summary>
-    /// Overloads for new code that writes values: the SQL carries "?" markers and the values are
+    /// Overloads that take values: the SQL carries "?" markers and the values are
     /// bound to them in order, so no value is pasted into the SQL text.
     /// </summary>
     public partial class ClientDB
