@@ -434,9 +434,9 @@ namespace FendaFen
         private void BtnPic_Click(object sender, EventArgs e)
         {
             string sharGroupid = "0";
-            string sharGid = string.Empty;
             string sharGname = string.Empty;
-            if (addgrFrome.NewGroup(ref sharGroupid, ref sharGid, ref sharGname) == DialogResult.OK)
+            string sharGtype = string.Empty;
+            if (addgrFrome.NewGroup(ref sharGroupid, ref sharGname, ref sharGtype) == DialogResult.OK)
             {
                 Btn_Id = 0;
                 GroupBind();
@@ -1070,7 +1070,7 @@ namespace FendaFen
         {
             Succ = 0;
             WaitingForm.ShowWaitingForm("正在获得联系人,请稍等....");
-            DataSet StrSQL = TELNERIO.ClientDB.GetDataBySQL("select ClientName,ClientPhone,ClientCompty,ClientSex,ClientBirthday ,ClientEmail,ClientRemark,GroupSid from AddressBook where UserMobile='" + TELNERIO.SystemParams.Instance.MainPhone + "'");
+            DataSet ExcDs = TELNERIO.ClientDB.GetDataBySQL("select ClientName,ClientPhone,ClientCompty,ClientSex,ClientBirthday ,ClientEmail,ClientRemark,GroupSid from AddressBook where UserMobile='" + TELNERIO.SystemParams.Instance.MainPhone + "'");
             string extend = Path.GetExtension(fileName);
             string info = string.Empty;
             string[] arr = { "客户姓名", "手机号码", "公司名称", "性别", "客户生日", "客户Email", "备注" };
@@ -1081,13 +1081,13 @@ namespace FendaFen
                 {
                     if (extend.ToLower() == ".txt")
                     {
-                        if (StrSQL.Tables.Count == 0 || StrSQL.Tables[0].Rows.Count == 0)
+                        if (ExcDs.Tables.Count == 0 || ExcDs.Tables[0].Rows.Count == 0)
                         {
                             return;
                         }
 
                         info += "客户姓名" + "\t" + "手机号码" + "\t" + "公司名称" + "\t" + "性别" + "\t" + "客户生日" + "\t" + "客户Email" + "\t" + "备注" + "\t" + "\r\n";
-                        foreach (DataRow dr in StrSQL.Tables[0].Rows)
+                        foreach (DataRow dr in ExcDs.Tables[0].Rows)
                         {
                             info = info + dr["ClientName"].ToString() + "\t" + dr["ClientPhone"].ToString() + "\t" + dr["ClientCompty"].ToString() + "\t" + dr["ClientSex"].ToString() + "\t" + dr["ClientBirthday"].ToString() + "\t" + dr["ClientEmail"].ToString() + "\t" + dr["ClientRemark"].ToString() + "\t" + "\r\n";
                             Succ = Succ + 1;
@@ -1099,7 +1099,7 @@ namespace FendaFen
                     else if (extend.ToLower() == ".xls" || extend.ToLower() == ".xlsx")
                     {
                         TELNERIO.My_Excel.ExportDataHandler ExportDataHander = new TELNERIO.My_Excel.ExportDataHandler(ExportDataH);
-                        TELNERIO.My_Excel.Instance.DataLoadExcel(StrSQL, arr, fileName, ref Succ, ExportDataHander);
+                        TELNERIO.My_Excel.Instance.DataLoadExcel(ExcDs, arr, fileName, ref Succ, ExportDataHander);
                     }
                     else
                     {
@@ -1117,11 +1117,11 @@ namespace FendaFen
                 {
                     if (extend.ToLower() == ".txt")
                     {
-                        if (StrSQL.Tables.Count == 0 || StrSQL.Tables[0].Rows.Count == 0)
+                        if (ExcDs.Tables.Count == 0 || ExcDs.Tables[0].Rows.Count == 0)
                         {
                             return;
                         }
-                        DataRow[] DR = StrSQL.Tables[0].Select("GroupSid=" + GroupID + "");
+                        DataRow[] DR = ExcDs.Tables[0].Select("GroupSid=" + GroupID + "");
                         info += "客户姓名" + "\t" + "手机号码" + "\t" + "公司名称" + "\t" + "性别" + "\t" + "客户生日" + "\t" + "客户Email" + "\t" + "备注" + "\t" + "\r\n";
                         foreach (DataRow dr in DR)
                         {

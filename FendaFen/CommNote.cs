@@ -837,7 +837,7 @@ namespace FendaFen
         /// <param name="LeftLength">左边的长度.</param>
         private void CreatePicBtn(int LeftLength)
         {
-            PictureBox Xn = new PictureBox
+            PictureBox Pit = new PictureBox
             {
                 Name = "BtnNew",
                 Cursor = Cursors.Hand,
@@ -845,8 +845,8 @@ namespace FendaFen
                 Location = new Point(LeftLength, 12),
                 BackgroundImage = Properties.Resources.newArray_icon
             };
-            Xn.Click += new System.EventHandler(this.BtnPic_Click);
-            this.CommList.Controls.Add(Xn);
+            Pit.Click += new System.EventHandler(this.BtnPic_Click);
+            this.CommList.Controls.Add(Pit);
         }
 
         /// <summary>
@@ -919,10 +919,10 @@ namespace FendaFen
         /// <param name="e">参数.</param>
         private void BtnStart_Click(object sender, EventArgs e)
         {
-            string _Ctext = ((Label)sender).Name;
+            string TempName = ((Label)sender).Name;
             // Labels are named "Btn_" plus their 1-based position, so skipping the four prefix
             // characters leaves the number that BtnColor tracks.
-            string k = _Ctext.Substring(4);
+            string k = TempName.Substring(4);
             this.TempGid = ((Label)sender).Tag.ToString();
             this.TempType = ((Label)sender).AccessibleName.ToString();
             this.BtnColor(((Label)sender), Convert.ToInt32(k));
