@@ -851,9 +851,7 @@ namespace FendaFen
         /// </summary>
         private void PopBtnIm_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            int IGid = 0;
-            IGid = CommonLIB.CommonFunctions.ToInt(TempGid);
-            if (ImportLinkman.DoImport(IGid) == DialogResult.OK)
+            if (ImportLinkman.DoImport(CommonLIB.CommonFunctions.ToInt(TempGid)) == DialogResult.OK)
             {
                 Btn_Id = 0;
                 GroupBind();
@@ -1183,11 +1181,9 @@ namespace FendaFen
                 Communication.UpdateNetGroup(Mobile, GroupId, NetGroupName, 0);
             }
 
-            bool Temp;
             if (Model == 0)
             {
-                Temp = Communication.SelOneNetBook(Mobile, Phone);
-                if (!Temp)
+                if (!Communication.SelOneNetBook(Mobile, Phone))
                 {
                     Communication.UpdateNetBook(Mobile, GroupId, Name, Phone, Email, Company, Birthday, UserSex, 0);
                 }
