@@ -1352,7 +1352,7 @@ namespace FendaFen
             else
             {
                 // Groups other than personal ones import with group ID -3.
-                if (ImComFrome.DoImport(CommonFunctions.ToInt(-3)) == DialogResult.OK)
+                if (ImComFrome.DoImport(-3) == DialogResult.OK)
                 {
                     this.Query(1);
                 }
