@@ -102,13 +102,13 @@ namespace FendaFen
                 Tbc.DefaultValue = 2;
                 Ds.Tables[0].Columns.Add(Tbc);
             }
-            DataTable DtAmeActual = new DataTable();
+            DataTable DtGroup = new DataTable();
             DataColumn DtID = new DataColumn("ID", typeof(int));
             DataColumn DtGrpName = new DataColumn("GROUPNAME", typeof(string));
             DataColumn DtTy = new DataColumn("Ty", typeof(int));
-            DtAmeActual.Columns.Add(DtID);
-            DtAmeActual.Columns.Add(DtGrpName);
-            DtAmeActual.Columns.Add(DtTy);
+            DtGroup.Columns.Add(DtID);
+            DtGroup.Columns.Add(DtGrpName);
+            DtGroup.Columns.Add(DtTy);
 
             // Web rows are read only when DsWeb has a table. The group name is taken from column 2
             // and Ty from column 5, which is the added column.
@@ -119,26 +119,26 @@ namespace FendaFen
                 {
                     continue;
                 }
-                DataRow DrmeAGU = DtAmeActual.NewRow();
-                DrmeAGU["ID"] = DsWeb.Tables[0].Rows[i][0].ToString();
-                DrmeAGU["GROUPNAME"] = DsWeb.Tables[0].Rows[i][2].ToString();
-                DrmeAGU["Ty"] = DsWeb.Tables[0].Rows[i][5].ToString();
-                DtAmeActual.Rows.Add(DrmeAGU);
+                DataRow DrGroup = DtGroup.NewRow();
+                DrGroup["ID"] = DsWeb.Tables[0].Rows[i][0].ToString();
+                DrGroup["GROUPNAME"] = DsWeb.Tables[0].Rows[i][2].ToString();
+                DrGroup["Ty"] = DsWeb.Tables[0].Rows[i][5].ToString();
+                DtGroup.Rows.Add(DrGroup);
 
             }
             // Local rows read Ty from column 6, which is the column added above. This relies on
             // CommonNoteGroup returning six columns of its own.
             for (int i = 0; i < Ds.Tables[0].Rows.Count; i++)
             {
-                DataRow DrmeAGU = DtAmeActual.NewRow();
-                DrmeAGU["ID"] = Ds.Tables[0].Rows[i][0].ToString();
-                DrmeAGU["GROUPNAME"] = Ds.Tables[0].Rows[i][2].ToString();
-                DrmeAGU["Ty"] = Ds.Tables[0].Rows[i][6].ToString();
-                DtAmeActual.Rows.Add(DrmeAGU);
+                DataRow DrGroup = DtGroup.NewRow();
+                DrGroup["ID"] = Ds.Tables[0].Rows[i][0].ToString();
+                DrGroup["GROUPNAME"] = Ds.Tables[0].Rows[i][2].ToString();
+                DrGroup["Ty"] = Ds.Tables[0].Rows[i][6].ToString();
+                DtGroup.Rows.Add(DrGroup);
 
             }
-            DtAmeActual.TableName = "GtData";
-            GridGroupData.DataSource = DtAmeActual;
+            DtGroup.TableName = "GtData";
+            GridGroupData.DataSource = DtGroup;
         }
 
         private void NetSen(int Grid, int Ty)
