@@ -518,7 +518,7 @@ namespace FendaFen
             // yield empty entries; those are skipped below without being counted as filtered.
             string[] DstNoArr = DstNo.Split(new char[] { ' ', ',', ';', '\t' });
 
-            string s1 = ""; string s2 = ""; string s3 = "";
+            string strAccepted = ""; string strBatch = ""; string strFiltered = "";
             int KeyCont = 0;
 
             PhoneNoList.Clear();
@@ -530,43 +530,43 @@ namespace FendaFen
                 foreach (string No in DstNoArr)
                 {
                     // A number is accepted only if it has at most 20 characters and, once trimmed,
-                    // contains only digits. Any other non-empty entry goes into s3 and is counted
+                    // contains only digits. Any other non-empty entry goes into strFiltered and is counted
                     // in KeyCont as filtered.
                     if (No.Length <= 20 && No != "" && System.Text.RegularExpressions.Regex.IsMatch(No.Trim(), "^[0-9]*$"))
                     {
                         // 重复号码过多时速度会很慢！！所以限制重复号码在1000条之内进行检查
-                        if (Cont <= 1000 && ("," + s1).IndexOf("," + No + ",") != -1)
+                        if (Cont <= 1000 && ("," + strAccepted).IndexOf("," + No + ",") != -1)
                         {
-                            s3 = s3 + No + ",";
+                            strFiltered = strFiltered + No + ",";
                             KeyCont++;
                             continue;
                         }
-                        // Each batch in s2 holds at most 200 numbers. At Cont = 200, 400 and so
+                        // Each batch in strBatch holds at most 200 numbers. At Cont = 200, 400 and so
                         // on, the full batch is flushed before the next number is appended, so 450
                         // numbers give batches of 200, 200 and 50.
-                        if (Cont % 200 == 0 && s2 != "")
+                        if (Cont % 200 == 0 && strBatch != "")
                         {
-                            PhoneNoList.Add(s2);
-                            s2 = "";
+                            PhoneNoList.Add(strBatch);
+                            strBatch = "";
                         }
                         Cont++;
-                        s1 = s1 + No + ",";
-                        s2 = s2 + No + ",";
+                        strAccepted = strAccepted + No + ",";
+                        strBatch = strBatch + No + ",";
                     }
                     else
                     {
                         if (No != "")
                         {
-                            s3 = s3 + No + ",";
+                            strFiltered = strFiltered + No + ",";
                             KeyCont++;
                         }
                     }
                 }
                 // The last partial batch is flushed here. Without this, any remainder under 200
                 // would never be sent.
-                if (s2 != "")
+                if (strBatch != "")
                 {
-                    PhoneNoList.Add(s2);
+                    PhoneNoList.Add(strBatch);
                 }
 
                 // Cg counts numbers in batches the service accepted and Sb counts those it
@@ -655,7 +655,7 @@ namespace FendaFen
                         }
                         else
                         {
-                            SMSMsgBox.ShowMessage("定时短信提交完毕共:" + (Cg + Sb).ToString() + "条，成功" + Cg.ToString() + "条，失败" + Sb.ToString() + "条，号码过滤" + KeyCont.ToString() + "条,过滤号码为:" + s3 + "");
+                            SMSMsgBox.ShowMessage("定时短信提交完毕共:" + (Cg + Sb).ToString() + "条，成功" + Cg.ToString() + "条，失败" + Sb.ToString() + "条，号码过滤" + KeyCont.ToString() + "条,过滤号码为:" + strFiltered + "");
                         }
 
 
@@ -697,7 +697,7 @@ namespace FendaFen
                         }
                         else
                         {
-                            SMSMsgBox.ShowMessage("短信提交完毕共:" + (Cg + Sb).ToString() + "条，成功" + Cg.ToString() + "条，失败" + Sb.ToString() + "条，号码过滤" + KeyCont.ToString() + "条.过滤号码为:" + s3 + "");
+                            SMSMsgBox.ShowMessage("短信提交完毕共:" + (Cg + Sb).ToString() + "条，成功" + Cg.ToString() + "条，失败" + Sb.ToString() + "条，号码过滤" + KeyCont.ToString() + "条.过滤号码为:" + strFiltered + "");
                         }
 
                     }
