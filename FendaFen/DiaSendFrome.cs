@@ -623,9 +623,9 @@ namespace FendaFen
                                 // phone, comma-terminated batch, content, send time. The only
                                 // difference from the immediate path is the trailing time field
                                 // with no "P" prefix.
-                                string sberesult = SystemParams.Instance.PassWord + "/@/#/" + SystemParams.Instance.MainPhone + "/@/#/" + PhoneNoList[i] + "/@/#/" + strContent + "/@/#/" + TimeSend.ToString("yyyy-MM-dd HH:mm:ss") + "";
+                                string msg = SystemParams.Instance.PassWord + "/@/#/" + SystemParams.Instance.MainPhone + "/@/#/" + PhoneNoList[i] + "/@/#/" + strContent + "/@/#/" + TimeSend.ToString("yyyy-MM-dd HH:mm:ss") + "";
 
-                                if (Communication.SendSMS(sberesult))
+                                if (Communication.SendSMS(msg))
                                 {
                                     // Each batch ends with a comma, so Split(',') leaves one empty
                                     // element after the last number. The -1 removes it: "1,2,"
@@ -671,9 +671,9 @@ namespace FendaFen
                                 string[] PhoneNoArr = PhoneNo.Split(',');
                                 // The "P" prefix and the absence of a time field mark an immediate
                                 // send, as opposed to the scheduled message format above.
-                                string sberesult = "P" + SystemParams.Instance.PassWord + "/@/#/" + SystemParams.Instance.MainPhone.ToString() + "/@/#/" + PhoneNoList[i] + "/@/#/" + strContent + "";
+                                string msg = "P" + SystemParams.Instance.PassWord + "/@/#/" + SystemParams.Instance.MainPhone.ToString() + "/@/#/" + PhoneNoList[i] + "/@/#/" + strContent + "";
 
-                                if (Communication.SendSMS(sberesult))
+                                if (Communication.SendSMS(msg))
                                 {
                                     Cg += PhoneNoArr.Length - 1;
                                 }

@@ -341,9 +341,9 @@ namespace FendaFen
                         // Scheduled payload: password, main phone, recipient and content, then the
                         // send time as "yyyy-MM-dd HH:mm:ss", all joined by "/@/#/". An immediate
                         // send uses the same layout with a leading "P" and no time field.
-                        string phone = SystemParams.Instance.PassWord + "/@/#/" + SystemParams.Instance.MainPhone + "/@/#/"
+                        string msg = SystemParams.Instance.PassWord + "/@/#/" + SystemParams.Instance.MainPhone + "/@/#/"
                             + lstPhone[i].PhoneNo + "/@/#/" + lstPhone[i].Content + "/@/#/" + datetime.ToString("yyyy-MM-dd HH:mm:ss") + "";
-                        if (Lanbefen.SMSProtal.Communication.Communication.SendSMS(phone))
+                        if (Lanbefen.SMSProtal.Communication.Communication.SendSMS(msg))
                         {
                             Success++;
                         }
@@ -362,9 +362,9 @@ namespace FendaFen
                         // Immediate payload: "P" + password + "/@/#/" + main phone + "/@/#/" +
                         // recipient + "/@/#/" + content. It has no time field, which is what sets
                         // it apart from the scheduled form.
-                        string phone = "P" + SystemParams.Instance.PassWord + "/@/#/" + SystemParams.Instance.MainPhone + "/@/#/"
+                        string msg = "P" + SystemParams.Instance.PassWord + "/@/#/" + SystemParams.Instance.MainPhone + "/@/#/"
                             + lstPhone[i].PhoneNo + "/@/#/" + lstPhone[i].Content + "";
-                        if (Lanbefen.SMSProtal.Communication.Communication.SendSMS(phone))
+                        if (Lanbefen.SMSProtal.Communication.Communication.SendSMS(msg))
                         {
                             Success++;
                         }
