@@ -881,16 +881,16 @@ namespace FendaFen
             // If a window titled "短信文件" already exists, it is brought to the front instead of
             // opening a second one. The value 1 passed to ShowWindowAsync is SW_SHOWNORMAL, which
             // restores the window if it is minimised.
-            IntPtr pxcrtfTrack = FindWindow(null, "短信文件");
-            if (pxcrtfTrack.ToInt32()!=0)
+            IntPtr sendFileWindow = FindWindow(null, "短信文件");
+            if (sendFileWindow.ToInt32()!=0)
             {
-                SetForegroundWindow(pxcrtfTrack);
-                ShowWindowAsync(pxcrtfTrack, 1);
+                SetForegroundWindow(sendFileWindow);
+                ShowWindowAsync(sendFileWindow, 1);
             }
             else
             {
-                SendFileFrome xcrtfTrack = new SendFileFrome();            
-                xcrtfTrack.Show(); 
+                SendFileFrome sendFileFrome = new SendFileFrome();            
+                sendFileFrome.Show(); 
             }
             
         }
