@@ -191,12 +191,12 @@ namespace FendaFen
         /// <summary>
         /// 按钮是否可以用
         /// </summary>
-        private void BtnEnable(bool flt)
+        private void BtnEnable(bool isEnabled)
         {
-            BtnTimg.Enabled = flt;
-            BtnFile.Enabled = flt;
-            BtnLoad.Enabled = flt;
-            BtnQuery.Enabled = flt;
+            BtnTimg.Enabled = isEnabled;
+            BtnFile.Enabled = isEnabled;
+            BtnLoad.Enabled = isEnabled;
+            BtnQuery.Enabled = isEnabled;
         }
         /// <summary>
         /// 数据加载
