@@ -276,7 +276,7 @@ namespace FendaFen
                 // characters plus a 4-character signature show 71, which is over 70 and so shows a
                 // segment count.
                 Tip_Title.Text = string.Format("短信内容({0}字)", SmsContent.Text.Length + 2 + SignCont.Text.Length);
-                if (SignCont.Text.Length + 2 + SmsContent.Text.Length > 70)
+                if (SignCont.Text.Length + 2 + SmsContent.Text.Length > SystemParams.Instance.MsgMaxLen)
                 {
                     // This counts segments using the enabled state of SignCont, while GetContent
                     // uses CheckSign. CheckSign_CheckedChanged keeps the two the same.
@@ -286,7 +286,7 @@ namespace FendaFen
             else
             {
                 Tip_Title.Text = string.Format("短信内容({0}字)", SmsContent.Text.Length);
-                if (SmsContent.Text.Length > 70)
+                if (SmsContent.Text.Length > SystemParams.Instance.MsgMaxLen)
                 {
                     SmsItem(SmsContent.Text);
                 }
@@ -349,11 +349,11 @@ namespace FendaFen
             {
                 // Segments are the total length divided by 70, rounded up, so 71 characters are
                 // billed as 2 and 141 as 3.
-                Tip_Title.Text = string.Format("短信内容({0}字)【分{1}条计费】", SmsContent.Text.ToString().Length + SignCont.Text.Length + 2, Math.Ceiling((double)(Str.Length) / 70));
+                Tip_Title.Text = string.Format("短信内容({0}字)【分{1}条计费】", SmsContent.Text.ToString().Length + SignCont.Text.Length + 2, Math.Ceiling((double)(Str.Length) / SystemParams.Instance.MsgMaxLen));
             }
             else
             {
-                Tip_Title.Text = string.Format("短信内容({0}字)【分{1}条计费】", SmsContent.Text.ToString().Length, Math.Ceiling((double)(Str.Length) / 70));
+                Tip_Title.Text = string.Format("短信内容({0}字)【分{1}条计费】", SmsContent.Text.ToString().Length, Math.Ceiling((double)(Str.Length) / SystemParams.Instance.MsgMaxLen));
             }
         }
         private void SmsContent_EditValueChanged(object sender, EventArgs e)

@@ -192,7 +192,7 @@ namespace FendaFen
                 Tip_Title.Text = string.Format("短信内容({0}字)", SmsContent.Text.Length + 2 + SignCont.Text.Length);
                 // Up to 70 characters is one message. Only longer text gets the split-billing
                 // note.
-                if (SignCont.Text.Length + 2 + SmsContent.Text.Length > 70)
+                if (SignCont.Text.Length + 2 + SmsContent.Text.Length > SystemParams.Instance.MsgMaxLen)
                 {
                     // The string here has the signature first, while GetContent appends it last.
                     // Only the length matters for the count.
@@ -202,7 +202,7 @@ namespace FendaFen
             else
             {
                 Tip_Title.Text = string.Format("短信内容({0}字)", SmsContent.Text.Length);
-                if (SmsContent.Text.Length > 70)
+                if (SmsContent.Text.Length > SystemParams.Instance.MsgMaxLen)
                 {
                     SmsItem(SmsContent.Text);
                 }
@@ -247,11 +247,11 @@ namespace FendaFen
             {
                 // Billed parts are the length divided by 70, rounded up: 70 gives 1, 71 gives 2,
                 // and 141 gives 3.
-                Tip_Title.Text = string.Format("短信内容({0}字)【分{1}条计费】", SmsContent.Text.ToString().Length + SignCont.Text.Length + 2, Math.Ceiling(Str.Length / 70.00));
+                Tip_Title.Text = string.Format("短信内容({0}字)【分{1}条计费】", SmsContent.Text.ToString().Length + SignCont.Text.Length + 2, Math.Ceiling((double)Str.Length / SystemParams.Instance.MsgMaxLen));
             }
             else
             {
-                Tip_Title.Text = string.Format("短信内容({0}字)【分{1}条计费】", SmsContent.Text.ToString().Length, Math.Ceiling(Str.Length / 70.00));
+                Tip_Title.Text = string.Format("短信内容({0}字)【分{1}条计费】", SmsContent.Text.ToString().Length, Math.Ceiling((double)Str.Length / SystemParams.Instance.MsgMaxLen));
             }
         }
         //短信内容改变
