@@ -183,12 +183,12 @@ namespace FendaFen
                 if (node == null)
                     node = XMLProcess.AddNode(deviceParams, "Current", "");
 
-                XmlNode xn = XMLProcess.AddNode(loginPhone, "MainPhone", "");
-                XmlNode x = XMLProcess.AddNode(node, "MainPhone", "");
+                XmlNode loginMainPhone = XMLProcess.AddNode(loginPhone, "MainPhone", "");
+                XmlNode currentMainPhone = XMLProcess.AddNode(node, "MainPhone", "");
                 XmlNode pw = XMLProcess.AddNode(node, "PassWord", "");
 
-                XMLProcess.AddAttribute(xn, "MainPhone", this.LoginPhoneTxt.Text);
-                XMLProcess.AddAttribute(x, "MainPhone", this.LoginPhoneTxt.Text);
+                XMLProcess.AddAttribute(loginMainPhone, "MainPhone", this.LoginPhoneTxt.Text);
+                XMLProcess.AddAttribute(currentMainPhone, "MainPhone", this.LoginPhoneTxt.Text);
                 XMLProcess.AddAttribute(pw, "PassWord", CommonLIB.DESEncrypt.EncryptString(this.LoginPassTxt.Text));
                 doc.Save(fileName);
             }
@@ -344,12 +344,12 @@ namespace FendaFen
             }
             foreach (DataRow dr in Daxml.Rows)
             {
-                string Flag = dr["LoginCard"].ToString();
-                string Flag1 = dr["LoginRememberCard"].ToString();
-                string Flag2 = dr["LoginRememberPwd"].ToString();
-                if (Flag.Trim() != string.Empty && Flag1.ToLower() == "true")
+                string card = dr["LoginCard"].ToString();
+                string rememberCard = dr["LoginRememberCard"].ToString();
+                string rememberPwd = dr["LoginRememberPwd"].ToString();
+                if (card.Trim() != string.Empty && rememberCard.ToLower() == "true")
                 {
-                    this.LoginPhoneTxt.Properties.Items.Add(Flag);
+                    this.LoginPhoneTxt.Properties.Items.Add(card);
                 }
             }
             this.LoginPhoneTxt.SelectedIndex = this.LoginPhoneTxt.Properties.Items.Count - 1;
