@@ -104,18 +104,18 @@ namespace FendaFen
             }
             else
             {
-                IntPtr ip = FindWindow(null, "游戏管理");
+                IntPtr hwnd = FindWindow(null, "游戏管理");
 
 
                 // FindWindow matches the exact window title and returns zero when it finds none.
                 // In that case nothing happens and the flag is not reset, so the window is not
                 // reopened.
-                if (ip.ToInt32() != 0)
+                if (hwnd.ToInt32() != 0)
                 {
-                    SetForegroundWindow(ip);
+                    SetForegroundWindow(hwnd);
                     // A show command of 1 restores a minimized window to its normal size before it
                     // is shown.
-                    ShowWindowAsync(ip, 1);
+                    ShowWindowAsync(hwnd, 1);
                 }
 
             }
@@ -193,13 +193,13 @@ namespace FendaFen
             }
             else
             {
-                IntPtr ip = FindWindow(null, "新浪微博");
+                IntPtr hwnd = FindWindow(null, "新浪微博");
 
 
-                if (ip.ToInt32() != 0)
+                if (hwnd.ToInt32() != 0)
                 {
-                    SetForegroundWindow(ip);
-                    ShowWindowAsync(ip, 1);
+                    SetForegroundWindow(hwnd);
+                    ShowWindowAsync(hwnd, 1);
                 }
             }
 
@@ -236,13 +236,13 @@ namespace FendaFen
             }
             else
             {
-                IntPtr ip = FindWindow(null, "手机管理");
+                IntPtr hwnd = FindWindow(null, "手机管理");
 
 
-                if (ip.ToInt32() != 0)
+                if (hwnd.ToInt32() != 0)
                 {
-                    SetForegroundWindow(ip);
-                    ShowWindowAsync(ip, 1);
+                    SetForegroundWindow(hwnd);
+                    ShowWindowAsync(hwnd, 1);
                 }
             }
         }
@@ -280,22 +280,22 @@ namespace FendaFen
 
         private void Btn_lv_Click(object sender, EventArgs e)
         {
-            string CachePath = @"C:/Program Files/Letv/letvlive/LeTVLoader.exe";
+            string playerPath = @"C:/Program Files/Letv/letvlive/LeTVLoader.exe";
             // The player is started only when no window with its title is already open. Otherwise
             // the existing window is brought forward.
-            if (File.Exists(CachePath))
+            if (File.Exists(playerPath))
             {
-                IntPtr ip = FindWindow(null, "乐视网络电视");
+                IntPtr hwnd = FindWindow(null, "乐视网络电视");
 
 
-                if (ip.ToInt32() != 0)
+                if (hwnd.ToInt32() != 0)
                 {
-                    SetForegroundWindow(ip);
-                    ShowWindowAsync(ip, 1);
+                    SetForegroundWindow(hwnd);
+                    ShowWindowAsync(hwnd, 1);
                 }
                 else
                 {
-                    Process.Start(CachePath);
+                    Process.Start(playerPath);
                 }
             }
             else
