@@ -20,7 +20,7 @@ namespace FendaFen
         /// Holds the check code currently shown, without the spaces, for Btn_Pwd_Click to compare
         /// against. CheckCode appends to it, so it must be reset to "" before each new code.
         /// </summary>
-        string str = "";
+        string expectedCode = "";
         /// <summary>
         /// 系统设置
         /// </summary>
@@ -67,8 +67,8 @@ namespace FendaFen
                         // Cleared first because CheckCode appends to the string passed by ref.
                         // Without this, the expected code would grow to eight characters and never
                         // match.
-                        str = "";
-                        CodeImage(CheckCode(ref str), YanZhengPic);
+                        expectedCode = "";
+                        CodeImage(CheckCode(ref expectedCode), YanZhengPic);
                     }
                     else
                     {
@@ -218,8 +218,8 @@ namespace FendaFen
         /// <summary>
         /// 通讯录更新设置
         /// </summary>
-        /// <param name="Str"></param>
-        void SaveNetBookSet(bool Str)
+        /// <param name="netId"></param>
+        void SaveNetBookSet(bool netId)
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(CommonFunctions.CurrentPath("DeviceParams.xml"));
@@ -229,10 +229,10 @@ namespace FendaFen
             {
                 nodeModel = XMLProcess.AddNode(root, "NetId", "");
             }
-            nodeModel.InnerText = Str.ToString();
+            nodeModel.InnerText = netId.ToString();
             doc.Save(CommonFunctions.CurrentPath("DeviceParams.xml"));
         }
-        void NetBookShow(bool Str)
+        void NetBookShow(bool netShow)
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(CommonFunctions.CurrentPath("DeviceParams.xml"));
@@ -242,7 +242,7 @@ namespace FendaFen
             {
                 nodeModel = XMLProcess.AddNode(root, "NetShow", "");
             }
-            nodeModel.InnerText = Str.ToString();
+            nodeModel.InnerText = netShow.ToString();
             doc.Save(CommonFunctions.CurrentPath("DeviceParams.xml"));
         }
         #region 系统基本设置
@@ -298,8 +298,8 @@ namespace FendaFen
         #region 修改密码
         private void YanZhengKan_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            str = "";
-            CodeImage(CheckCode(ref str), YanZhengPic);
+            expectedCode = "";
+            CodeImage(CheckCode(ref expectedCode), YanZhengPic);
         }
         /// <summary>
         /// 生成验证码
@@ -391,7 +391,7 @@ namespace FendaFen
             try
             {
                 //验证码
-                if (YanZhengText.Text.ToLower() == str.ToLower())
+                if (YanZhengText.Text.ToLower() == expectedCode.ToLower())
                 {
                     // The two new-password fields are compared after trimming. The empty check
                     // below uses the untrimmed text.
@@ -422,16 +422,16 @@ namespace FendaFen
                     else
                     {
                         SMSMsgBox.ShowMessage("两次密码不一致！");
-                        str = "";
-                        CodeImage(CheckCode(ref str), YanZhengPic);
+                        expectedCode = "";
+                        CodeImage(CheckCode(ref expectedCode), YanZhengPic);
                         return;
                     }
                 }
                 else
                 {
                     SMSMsgBox.ShowMessage("验证码不正确的！");
-                    str = "";
-                    CodeImage(CheckCode(ref str), YanZhengPic);
+                    expectedCode = "";
+                    CodeImage(CheckCode(ref expectedCode), YanZhengPic);
                     return;
                 }
 

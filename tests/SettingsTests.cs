@@ -52,7 +52,7 @@ namespace FendaFen.Tests
                 SystemFrome page = Open(host, "Xt3");
                 Field<Control>(page, "NewTxt").Text = password;
                 Field<Control>(page, "DoubleTxt").Text = repeat;
-                Field<Control>(page, "YanZhengText").Text = captcha ?? Field<string>(page, "str");
+                Field<Control>(page, "YanZhengText").Text = captcha ?? Field<string>(page, "expectedCode");
                 Call(page, "Btn_Pwd_Click", null, EventArgs.Empty);
                 return string.Join("|", dialogs.Messages);
             }
