@@ -141,15 +141,15 @@ namespace FendaFen
             try
             {
                 mshtml.IHTMLDocument2 mhDoc = (mshtml.IHTMLDocument2)Brower.Document.DomDocument;
-                mshtml.IHTMLSelectionObject dr = mhDoc.selection;
-                if (dr != null)
+                mshtml.IHTMLSelectionObject selection = mhDoc.selection;
+                if (selection != null)
                 {
                     // A control selection, such as a selected image, gives no text range and sends
                     // nothing.
-                    mshtml.IHTMLTxtRange dr1 = dr.createRange() as mshtml.IHTMLTxtRange;
-                    if (dr1 != null)
+                    mshtml.IHTMLTxtRange range = selection.createRange() as mshtml.IHTMLTxtRange;
+                    if (range != null)
                     {
-                        DiaSendFrome.SendSMSByContent(dr1.text);
+                        DiaSendFrome.SendSMSByContent(range.text);
                     }
                 }
                 else
