@@ -106,8 +106,7 @@ namespace FendaFen
                 }
                 Brower.Document.GetElementById("loginname").SetAttribute("value", WeiBoLogin);
                 Brower.Document.GetElementById("password").SetAttribute("value", DESEncrypt.DecryptString(WeiBoPwd));
-                HtmlDocument doc = Brower.Document;
-                HtmlElement btn = doc.All["login_submit_btn"];
+                HtmlElement btn = Brower.Document.All["login_submit_btn"];
                 if (btn != null)
                 {
                     btn.InvokeMember("click");
