@@ -26,7 +26,7 @@ namespace FendaFen
             if (this.sPhone.Text.Trim() != "")
             {
                 // A length of 11 after trimming is the only format check.
-                if (this.sPhone.Text.Trim().Length == 11)
+                if (this.sPhone.Text.Trim().Length == TELNERIO.SystemParams.Instance.MobilePhoneLen)
                 {
                     // Result codes are 0 for success, -1 for an exception and 2 for a rejected
                     // number. Any other value is reported as unknown.
