@@ -98,9 +98,9 @@ namespace Lanbefen.SMSProtal.Communication
             return new TCPClient().ViewCheck(phone);
         }
 
-        public static bool SelectNotify(string phone, string flag)
+        public static bool SelectNotify(string phone, string reportFlag)
         {
-            return new TCPClient().SelectNotify(Join(phone, flag));
+            return new TCPClient().SelectNotify(Join(phone, reportFlag));
         }
 
         public static bool ChangePwd(string phone, string oldPassword, string newPassword)
