@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace CommonLIB
@@ -16,17 +17,17 @@ namespace CommonLIB
 
         public static DialogResult ShowMessage(string text, string caption)
         {
-            return MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult ShowWarning(string text)
         {
-            return MessageBox.Show(text, Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return Show(text, Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult ShowError(string text)
         {
-            return MessageBox.Show(text, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return Show(text, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
         }
 
         /// <summary>
@@ -34,12 +35,29 @@ namespace CommonLIB
         /// </summary>
         public static DialogResult ShowQuestion(string text)
         {
-            return MessageBox.Show(text, Caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+            return Show(text, Caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
         }
 
+        /// <summary>
+        /// 从其他线程（如导出线程）调用时，消息框在界面线程上显示
+        /// </summary>
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
         {
+            Form ui = UiThreadForm();
+            if (ui != null)
+            {
+                return (DialogResult)ui.Invoke(new Func<DialogResult>(delegate { return MessageBox.Show(text, caption, buttons, icon, defaultButton); }));
+            }
             return MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        }
+
+        /// <summary>
+        /// 从其他线程调用时，返回最先打开的窗体：界面要交给它所在的界面线程（Invoke）；在界面线程上返回 null
+        /// </summary>
+        public static Form UiThreadForm()
+        {
+            Form ui = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            return ui != null && ui.InvokeRequired ? ui : null;
         }
     }
 }

@@ -4,7 +4,7 @@ using Lanbefen.SMSProtal.Components;
 namespace FendaFen
 {
     /// <summary>
-    /// 等待窗口：在调用它的界面线程上显示 ucProcessing（Mono 上第二个界面线程会使 X 连接崩溃）
+    /// 等待窗口：在界面线程上显示 ucProcessing（Mono 上第二个界面线程会使 X 连接崩溃）
     /// </summary>
     public class WaitingForm : Form
     {
@@ -33,6 +33,10 @@ namespace FendaFen
 
         public static void ShowWaitingForm(string content, int process, bool showProcess, bool showCancel, int maxValue)
         {
+            if (OnUiThread(delegate { ShowWaitingForm(content, process, showProcess, showCancel, maxValue); }))
+            {
+                return;
+            }
             if (current == null)
             {
                 current = new WaitingForm();
@@ -48,13 +52,27 @@ namespace FendaFen
         /// </summary>
         public static void CloseWaitingForm()
         {
-            if (current == null)
+            if (current == null || OnUiThread(CloseWaitingForm))
             {
                 return;
             }
             WaitingForm form = current;
             current = null;
             form.Close();
+        }
+
+        /// <summary>
+        /// 从其他线程（如导出线程）调用时，交给界面线程去做
+        /// </summary>
+        private static bool OnUiThread(MethodInvoker call)
+        {
+            Form ui = CommonLIB.SMSMsgBox.UiThreadForm();
+            if (ui == null)
+            {
+                return false;
+            }
+            ui.Invoke(call);
+            return true;
         }
     }
 }

@@ -159,6 +159,33 @@ namespace FendaFen.Tests
         }
 
         [Fact]
+        public void Export_of_an_empty_group_from_the_menu_reports_none_and_leaves_no_waiting_form_open()
+        {
+            int group = NewGroup("家人");
+            string path = Path.Combine(Path.GetTempPath(), phone + "的联系人信息.txt");
+            using (Form main = new Form())
+            using (AddressFrome form = new AddressFrome())
+            using (DialogAnswerer answerer = new DialogAnswerer())
+            {
+                main.Controls.Add(form); // as MainFrome holds its pages
+                main.Show();
+                form.Show();
+                form.GetType().GetField("TempGid", Any).SetValue(form, group.ToString());
+                WhenSaving(path);
+                Call(form, "PopBtnOut_ItemClick", null, null);
+                // The export runs on its own thread; the page's thread goes on with its messages meanwhile.
+                for (int i = 0; i < 200 && (answerer.Messages.Count == 0 || Application.OpenForms.OfType<WaitingForm>().Any()); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                Assert.Equal(new[] { "抱歉数据库中没有你需要的客户资料" }, answerer.Messages);
+                Assert.Empty(Application.OpenForms.OfType<WaitingForm>());
+                Assert.False(File.Exists(path));
+            }
+        }
+
+        [Fact]
         public void Import_of_another_file_type_is_refused_with_the_message()
         {
             using (DialogAnswerer answerer = new DialogAnswerer())

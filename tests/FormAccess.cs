@@ -26,14 +26,14 @@ namespace FendaFen.Tests
         }
 
         /// <summary>On a background thread: waits (up to 10 s) for the next visible dialog of type T and does to it, on its own thread, what the user does.</summary>
-        public static Thread WhenShown<T>(Action<T> act) where T : Form
+        public static Thread WhenShown<T>(Action<T> act, Func<T, bool> which = null) where T : Form
         {
             Thread thread = new Thread(delegate()
             {
                 for (int i = 0; i < 200; i++)
                 {
                     T form = null;
-                    try { form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.IsHandleCreated && f.Visible); }
+                    try { form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.IsHandleCreated && f.Visible && (which == null || which(f))); }
                     catch (InvalidOperationException) { }
                     if (form != null)
                     {
@@ -45,6 +45,17 @@ namespace FendaFen.Tests
             }) { IsBackground = true };
             thread.Start();
             return thread;
+        }
+
+        /// <summary>Answers the next save dialog (Mono's file dialog form) with the path, as the user types it and presses Save.</summary>
+        public static Thread WhenSaving(string path)
+        {
+            return WhenShown<Form>(dialog =>
+            {
+                FileDialog owner = Field<FileDialog>(dialog, "owner");
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(owner)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(owner)).PerformClick();
+            }, form => form.GetType().Name == "DialogForm");
         }
     }
 }
